@@ -215,6 +215,7 @@ namespace FirmwareUpdate
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "固件升级";
             this.Load += new System.EventHandler(this.UpdateFrm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UpdateFrm_FormClosing);
             this.myPanel2.ResumeLayout(false);
             this.myPanel1.ResumeLayout(false);
             this.myPanel1.PerformLayout();
