@@ -12,6 +12,17 @@ namespace WinCtls
     {
         public MyContextMenuStrip() { Renderer = new MenuRenderer(this); }
 
+        private Control _source;
+
+        /// <summary>The control the menu was last shown for; Mono's Show(control, x, y) leaves the base property unset.</summary>
+        public new Control SourceControl { get { return base.SourceControl ?? _source; } }
+
+        public new void Show(Control control, int x, int y)
+        {
+            _source = control;
+            base.Show(control, x, y);
+        }
+
         public Color Arrow { get; set; } = Color.Black;
         public Color Back { get; set; } = Color.White;
         public int BackRadius { get; set; } = 4;
