@@ -8,7 +8,8 @@ the way the processor does, computed from the frame alone.
     python3 stubs/processor.py LINK_PATH [--dump FILE]
 
 Frame, both directions:  A5 | product id | command | payload length (2, little-endian) |
-payload | checksum (sum of all preceding bytes, low byte).  A reply repeats the request's
+payload | checksum (sum of all preceding bytes, low byte).  It travels as whole HID reports of
+64 bytes, the last one padded with zeros.  A reply repeats the request's
 product id and command; its payload starts with a result byte: 0 ok, 1 bad checksum,
 2 firmware block out of order, 3 nothing held for that request.
 
@@ -36,6 +37,7 @@ import sys
 import tty
 
 HEADER = 0xA5
+REPORT = 64
 PEQ_MODULE = 5
 
 
@@ -46,6 +48,10 @@ def checksum(data):
 def frame(proid, cmd, payload):
     head = bytes([HEADER, proid, cmd]) + struct.pack('<H', len(payload)) + bytes(payload)
     return head + bytes([checksum(head)])
+
+
+def reports(data):
+    return data + bytes(-len(data) % REPORT)
 
 
 class Processor:
@@ -156,13 +162,12 @@ def main():
     print('processor stand-in at', link, flush=True)
     try:
         while True:
-            b = read_exact(master, 1)
-            if b[0] != HEADER:
+            first = read_exact(master, REPORT)
+            if first[0] != HEADER:
                 continue
-            head = b + read_exact(master, 4)
-            length = struct.unpack_from('<H', head, 3)[0]
-            raw = head + read_exact(master, length + 1)
-            os.write(master, device.answer(raw))
+            size = 5 + struct.unpack_from('<H', first, 3)[0] + 1
+            raw = (first + read_exact(master, (size - 1) // REPORT * REPORT))[:size]
+            os.write(master, reports(device.answer(raw)))
     finally:
         os.remove(link)
 

@@ -163,10 +163,12 @@ namespace Tests
             f.AddRange(BitConverter.GetBytes(value));
             f.AddRange(new byte[] { 0, 0 });
             f.Add((byte)f.Sum(b => b));
+            byte[] report = new byte[64];
+            f.CopyTo(report);
             using (FileStream s = new FileStream(Link, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
             {
-                s.Write(f.ToArray(), 0, f.Count);
-                byte[] reply = new byte[7];
+                s.Write(report, 0, report.Length);
+                byte[] reply = new byte[64];
                 for (int n = 0; n < reply.Length;) n += s.Read(reply, n, reply.Length - n);
             }
         }

@@ -1,7 +1,9 @@
 /*
  * Link to the processor's HID node (App.config appSettings "HidDevice") and the send thread:
- * UpdateSendThd writes each frame queued on DevFrameList, reads the reply (5 header bytes, then
- * payload length + 1) and raises DevRecData with it, so only one frame is in flight at a time.
+ * UpdateSendThd writes each frame queued on DevFrameList, reads the reply and raises DevRecData
+ * with it, so only one frame is in flight at a time. Frames travel as whole HID reports of
+ * ReportSize bytes, the last one padded with zeros; each write and each read of the node is one
+ * report, and the reply's length field tells how many reports it takes.
  */
 using System;
 using System.Collections.Concurrent;
@@ -22,6 +24,8 @@ namespace FirmwareUpdate
         public static ConcurrentQueue<byte[]> DevFrameList = new ConcurrentQueue<byte[]>();
 
         public static Thread UpdateSendThd;
+
+        private const int ReportSize = 64;
 
         private static readonly object _lock = new object();
         private static FileStream _rd, _wr;
@@ -85,12 +89,17 @@ namespace FirmwareUpdate
                 byte[] reply;
                 try
                 {
-                    wr.Write(frame, 0, frame.Length);
+                    byte[] reports = new byte[(frame.Length + ReportSize - 1) / ReportSize * ReportSize];
+                    frame.CopyTo(reports, 0);
+                    for (int i = 0; i < reports.Length; i += ReportSize)
+                        wr.Write(reports, i, ReportSize);
                     wr.Flush();
-                    byte[] head = ReadExact(rd, 5);
-                    reply = new byte[5 + head[3] + (head[4] << 8) + 1];
-                    head.CopyTo(reply, 0);
-                    ReadExact(rd, reply.Length - 5).CopyTo(reply, 5);
+                    byte[] first = ReadExact(rd, ReportSize);
+                    int length = 5 + first[3] + (first[4] << 8) + 1;
+                    reply = new byte[length];
+                    Array.Copy(first, reply, Math.Min(length, ReportSize));
+                    if (length > ReportSize)
+                        Array.Copy(ReadExact(rd, (length - 1) / ReportSize * ReportSize), 0, reply, ReportSize, length - ReportSize);
                 }
                 catch (Exception)
                 {

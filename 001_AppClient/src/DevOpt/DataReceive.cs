@@ -1,8 +1,9 @@
 /*
- * Receiving side of the device link: a background thread per open device reads each reply
- * (A5, product id, command, length, payload, checksum; the payload starts with the result byte),
- * writes the values of a successful read reply into the model item it was asked for, releases the
- * send thread and any sender waiting on that frame, then raises RecAckEvents.
+ * Receiving side of the device link: a background thread per open device reads each reply, in
+ * whole reports (A5, product id, command, length, payload, checksum, padding; the payload starts
+ * with the result byte), writes the values of a successful read reply into the model item it was
+ * asked for, releases the send thread and any sender waiting on that frame, then raises
+ * RecAckEvents.
  */
 using System;
 using System.IO;
@@ -28,12 +29,15 @@ namespace DevOpt
             {
                 while (link.Running)
                 {
-                    byte[] head = new byte[5];
-                    do Read(link.Reader, head, 0, 1); while (head[0] != 0xA5);
-                    Read(link.Reader, head, 1, 4);
-                    byte[] reply = new byte[5 + head[3] + (head[4] << 8) + 1];
-                    head.CopyTo(reply, 0);
-                    Read(link.Reader, reply, 5, reply.Length - 5);
+                    const int size = DataSend.ReportSize;
+                    byte[] first = new byte[size];
+                    Read(link.Reader, first, 0, size);
+                    if (first[0] != 0xA5) continue;
+                    int length = 5 + first[3] + (first[4] << 8) + 1;
+                    byte[] reply = new byte[(length + size - 1) / size * size];
+                    first.CopyTo(reply, 0);
+                    Read(link.Reader, reply, size, reply.Length - size);
+                    Array.Resize(ref reply, length);
                     Handle(link, reply);
                 }
             }

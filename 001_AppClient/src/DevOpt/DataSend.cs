@@ -2,7 +2,9 @@
  * Sending side of the device link. Start opens the HID node named by the HidDevice setting as two
  * file streams, gives the device a frame queue (DevFrameList, keyed by device guid) and starts a
  * background thread that writes one queued frame at a time and waits for its reply before the
- * next, because the device answers one frame at a time. DataReceive reads the replies.
+ * next, because the device answers one frame at a time. DataReceive reads the replies. A frame
+ * travels as whole HID reports of ReportSize bytes, the last one padded with zeros; each write and
+ * each read of the node is one report.
  */
 using System.Collections.Generic;
 using System.Configuration;
@@ -52,6 +54,7 @@ namespace DevOpt
     {
         /// <summary>Time the send thread waits for a reply before it sends the next frame.</summary>
         private const int ReplyTimeout = 1000;
+        internal const int ReportSize = 64;
         public static Dictionary<string, FrameQueue> DevFrameList = new Dictionary<string, FrameQueue>();
         private static Dictionary<string, DevLink> _links = new Dictionary<string, DevLink>();
 
@@ -96,7 +99,10 @@ namespace DevOpt
                 link.Current = frame;
                 try
                 {
-                    link.Writer.Write(frame.Data, 0, frame.Data.Length);
+                    byte[] reports = new byte[(frame.Data.Length + ReportSize - 1) / ReportSize * ReportSize];
+                    frame.Data.CopyTo(reports, 0);
+                    for (int i = 0; i < reports.Length; i += ReportSize)
+                        link.Writer.Write(reports, i, ReportSize);
                     link.Writer.Flush();
                 }
                 catch (IOException)
