@@ -24,7 +24,6 @@ namespace Tests
     public class AppClientTests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-        private const string Link = "/tmp/processor-test";
         private static readonly string[] DataFiles = { "Language.xml", "AppClient.sql" };
         private Process _stub;
         private FrmMain _main;
@@ -56,10 +55,7 @@ namespace Tests
         [SetUp]
         public void Start()
         {
-            string root = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "..", ".."));
-            _stub = Process.Start(new ProcessStartInfo("python3", "stubs/processor.py " + Link)
-            { WorkingDirectory = root, UseShellExecute = false, RedirectStandardOutput = true });
-            _stub.StandardOutput.ReadLine();
+            _stub = StandIn.Start();
             _asked.Clear();
             _answer = DialogResult.Yes;
             _dialog = null;
@@ -165,7 +161,7 @@ namespace Tests
             f.Add((byte)f.Sum(b => b));
             byte[] report = new byte[64];
             f.CopyTo(report);
-            using (FileStream s = new FileStream(Link, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+            using (FileStream s = new FileStream(StandIn.Link, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
             {
                 s.Write(report, 0, report.Length);
                 byte[] reply = new byte[64];

@@ -16,7 +16,6 @@ namespace Tests
     [TestFixture, NonParallelizable]
     public class DevOptTests
     {
-        private const string Link = "/tmp/processor-test";
         private Process _stub;
         private DataRow _row;
         private DevMess _mess;
@@ -36,10 +35,7 @@ namespace Tests
         [OneTimeSetUp]
         public void StartStandIn()
         {
-            string root = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "..", ".."));
-            _stub = Process.Start(new ProcessStartInfo("python3", "stubs/processor.py " + Link)
-            { WorkingDirectory = root, UseShellExecute = false, RedirectStandardOutput = true });
-            _stub.StandardOutput.ReadLine();
+            _stub = StandIn.Start();
             DataTable t = new DataTable();
             t.Columns.Add("mess", typeof(object));
             t.Columns.Add("defdt", typeof(object));

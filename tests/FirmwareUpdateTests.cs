@@ -38,10 +38,7 @@ namespace Tests
         public void StartStandIn()
         {
             Directory.CreateDirectory(Dir);
-            string root = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "..", ".."));
-            _stub = Process.Start(new ProcessStartInfo("python3", "stubs/processor.py /tmp/processor-test --dump " + Dump)
-            { WorkingDirectory = root, UseShellExecute = false, RedirectStandardOutput = true });
-            _stub.StandardOutput.ReadLine();
+            _stub = StandIn.Start("--dump " + Dump);
         }
 
         [OneTimeTearDown]
