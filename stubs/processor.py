@@ -9,7 +9,8 @@ the way the processor does, computed from the frame alone.
 
 Frame, both directions:  A5 | product id | command | payload length (2, little-endian) |
 payload | checksum (sum of all preceding bytes, low byte).  It travels as whole HID reports of
-64 bytes, the last one padded with zeros.  A reply repeats the request's
+64 bytes, the last one padded with zeros; the programs write each report behind its report number 0
+(the device numbers none) and read bare reports.  A reply repeats the request's
 product id and command; its payload starts with a result byte: 0 ok, 1 bad checksum,
 2 firmware block out of order, 3 nothing held for that request.
 
@@ -52,6 +53,10 @@ def frame(proid, cmd, payload):
 
 def reports(data):
     return data + bytes(-len(data) % REPORT)
+
+
+def read_report(fd):
+    return read_exact(fd, REPORT + 1)[1:]
 
 
 class Processor:
@@ -162,11 +167,11 @@ def main():
     print('processor stand-in at', link, flush=True)
     try:
         while True:
-            first = read_exact(master, REPORT)
+            first = read_report(master)
             if first[0] != HEADER:
                 continue
             size = 5 + struct.unpack_from('<H', first, 3)[0] + 1
-            raw = (first + read_exact(master, (size - 1) // REPORT * REPORT))[:size]
+            raw = (first + b''.join(read_report(master) for _ in range((size - 1) // REPORT)))[:size]
             os.write(master, reports(device.answer(raw)))
     finally:
         os.remove(link)

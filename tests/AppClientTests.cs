@@ -159,8 +159,8 @@ namespace Tests
             f.AddRange(BitConverter.GetBytes(value));
             f.AddRange(new byte[] { 0, 0 });
             f.Add((byte)f.Sum(b => b));
-            byte[] report = new byte[64];
-            f.CopyTo(report);
+            byte[] report = new byte[65];
+            f.CopyTo(report, 1);
             using (FileStream s = new FileStream(StandIn.Link, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
             {
                 s.Write(report, 0, report.Length);

@@ -2,8 +2,9 @@
  * Link to the processor's HID node (App.config appSettings "HidDevice") and the send thread:
  * UpdateSendThd writes each frame queued on DevFrameList, reads the reply and raises DevRecData
  * with it, so only one frame is in flight at a time. Frames travel as whole HID reports of
- * ReportSize bytes, the last one padded with zeros; each write and each read of the node is one
- * report, and the reply's length field tells how many reports it takes.
+ * ReportSize bytes, the last one padded with zeros; each write of the node is one report behind its
+ * report number 0 (the device numbers none), each read one report, and the reply's length field
+ * tells how many reports it takes.
  */
 using System;
 using System.Collections.Concurrent;
@@ -89,10 +90,12 @@ namespace FirmwareUpdate
                 byte[] reply;
                 try
                 {
-                    byte[] reports = new byte[(frame.Length + ReportSize - 1) / ReportSize * ReportSize];
-                    frame.CopyTo(reports, 0);
-                    for (int i = 0; i < reports.Length; i += ReportSize)
-                        wr.Write(reports, i, ReportSize);
+                    for (int i = 0; i < frame.Length; i += ReportSize)
+                    {
+                        byte[] report = new byte[ReportSize + 1];
+                        Array.Copy(frame, i, report, 1, Math.Min(ReportSize, frame.Length - i));
+                        wr.Write(report, 0, report.Length);
+                    }
                     wr.Flush();
                     byte[] first = ReadExact(rd, ReportSize);
                     int length = 5 + first[3] + (first[4] << 8) + 1;

@@ -3,9 +3,10 @@
  * file streams, gives the device a frame queue (DevFrameList, keyed by device guid) and starts a
  * background thread that writes one queued frame at a time and waits for its reply before the
  * next, because the device answers one frame at a time. DataReceive reads the replies. A frame
- * travels as whole HID reports of ReportSize bytes, the last one padded with zeros; each write and
- * each read of the node is one report.
+ * travels as whole HID reports of ReportSize bytes, the last one padded with zeros; each write of
+ * the node is one report behind its report number 0 (the device numbers none), each read one report.
  */
+using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -99,10 +100,12 @@ namespace DevOpt
                 link.Current = frame;
                 try
                 {
-                    byte[] reports = new byte[(frame.Data.Length + ReportSize - 1) / ReportSize * ReportSize];
-                    frame.Data.CopyTo(reports, 0);
-                    for (int i = 0; i < reports.Length; i += ReportSize)
-                        link.Writer.Write(reports, i, ReportSize);
+                    for (int i = 0; i < frame.Data.Length; i += ReportSize)
+                    {
+                        byte[] report = new byte[ReportSize + 1];
+                        Array.Copy(frame.Data, i, report, 1, Math.Min(ReportSize, frame.Data.Length - i));
+                        link.Writer.Write(report, 0, report.Length);
+                    }
                     link.Writer.Flush();
                 }
                 catch (IOException)
