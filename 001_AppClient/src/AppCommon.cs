@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DevOpt;
 
@@ -158,16 +157,12 @@ namespace AppClient
         {
             DevMess mess = row["mess"] as DevMess;
             mess.PresetIndex = presetIndex;
-            string guid = row["guid"].ToString();
             Queue<DataFrame> frames = new Queue<DataFrame>();
             foreach (ParamItem item in Items(mess))
             {
                 DataFrame frame = FrameBuild.BuildFrame(row, item, cmd);
                 frames.Enqueue(frame);
-                if (!send) continue;
-                frame.Acked = new ManualResetEvent(false);
-                DataSend.DevFrameList[guid].Enqueue(frame);
-                if (DataSend.IsOpen(guid)) frame.Acked.WaitOne(1000);
+                if (send) FrameBuild.Send(row, frame, true);
             }
             return frames;
         }

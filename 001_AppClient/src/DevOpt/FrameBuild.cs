@@ -49,12 +49,19 @@ namespace DevOpt
         }
 
         /// <summary>
-        /// Builds the frame and queues it for the device row["guid"] at once. With wait true it
-        /// returns only when the device has acknowledged it, or after about a second.
+        /// Builds the frame and sends it at once (see Send).
         /// </summary>
         public static void BuildFrame(DataRow row, object item, byte cmd, bool wait)
         {
-            DataFrame frame = BuildFrame(row, item, cmd);
+            Send(row, BuildFrame(row, item, cmd), wait);
+        }
+
+        /// <summary>
+        /// Queues frame for the device row["guid"]; with wait true it returns only when the device has
+        /// acknowledged it, or after about a second.
+        /// </summary>
+        public static void Send(DataRow row, DataFrame frame, bool wait)
+        {
             string guid = row["guid"].ToString();
             if (wait)
                 frame.Acked = new ManualResetEvent(false);
