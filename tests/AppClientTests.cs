@@ -131,14 +131,8 @@ namespace Tests
 
         private static Point Centre(Rectangle r) => new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
 
-        private static void Pump(Func<bool> until, int ms = 10000)
-        {
-            Stopwatch w = Stopwatch.StartNew();
-            while (!until() && w.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(5); }
-        }
-
         /// <summary>Lets the forms' send timers fire.</summary>
-        private static void Settle() => Pump(() => false, 400);
+        private static void Settle() => Ui.Pump(() => false, 400);
 
         /// <summary>Reads item's value from the stand-in into a blank copy, through the device layer.</summary>
         private static T Device<T>(T item) where T : ParamItem
@@ -148,7 +142,7 @@ namespace Tests
             DataFrame f = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, 0x05);
             f.Acked = new ManualResetEvent(false);
             DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(f);
-            Pump(() => f.Acked.WaitOne(0));
+            Ui.Pump(() => f.Acked.WaitOne(0));
             return copy;
         }
 
@@ -233,7 +227,7 @@ namespace Tests
             Open();
             Mess.PeqList["Out0"][4].Peq.Gain = 7f;
             Click(F5, "btn_All_Link_Click");
-            Pump(() => !Field<bool>(F1, "_isRead"));
+            Ui.Pump(() => !Field<bool>(F1, "_isRead"));
             Assert.AreEqual(new[] { AppCommon.GetText("M0019") }, _asked);
             Assert.AreEqual(new[] { "Out0,Out1,Out2,Out3,Out4,Out5,Out6,Out7" }, AppCommon.AmLink);
             Assert.IsTrue(Enumerable.Range(0, 8).All(i => Fader("Out" + i).Linked));
@@ -322,7 +316,7 @@ namespace Tests
             Click(F1, "btn_SetFull_Click");
             FrmBar bar = (FrmBar)_main.Controls["FrmBar"];
             Assert.AreEqual(24, bar.Maximum);
-            Pump(() => !Field<bool>(F1, "_isRead"));
+            Ui.Pump(() => !Field<bool>(F1, "_isRead"));
             Assert.AreEqual(24, _acks.Count);
             Assert.IsNull(_main.Controls["FrmBar"]);
             Assert.AreEqual(new[] { AppCommon.GetText("M0020") }, _asked);
@@ -330,12 +324,12 @@ namespace Tests
             Assert.AreEqual(AppCommon.GetText("C0051"), Fader("Out0").OutText);
 
             Click(F1, "ts_Clear_Click");
-            Pump(() => !Field<bool>(F1, "_isRead"));
+            Ui.Pump(() => !Field<bool>(F1, "_isRead"));
             Assert.AreEqual(0, Device(Mess.OutModeList["Out6"]).OutMode.Speaker);
             Assert.AreEqual(AppCommon.GetText("ts_0"), Fader("Out0").OutText);
 
             Click(F1, "ts_Default_Click");
-            Pump(() => !Field<bool>(F1, "_isRead"));
+            Ui.Pump(() => !Field<bool>(F1, "_isRead"));
             Assert.AreEqual(0, _queued, "a frame waited in the queue while another was out");
             Assert.AreEqual(8, Device(Mess.OutModeList["Out6"]).OutMode.Speaker);
             Assert.AreEqual(5000u, Device(Mess.HpfList["Out1"]).Hlpf.Fc);
@@ -426,7 +420,7 @@ namespace Tests
             FrmBar bar = (FrmBar)_main.Controls["FrmBar"];
             // a read of each of the 286 parameters from slot 3, then the load command
             Assert.AreEqual(287, bar.Maximum);
-            Pump(() => !Field<bool>(F5, "_isRead"));
+            Ui.Pump(() => !Field<bool>(F5, "_isRead"));
             Assert.IsNull(_main.Controls["FrmBar"]);
             Assert.AreEqual(new[] { AppCommon.GetText("M0005") }, _asked);
             Assert.AreEqual(-20f, tb.Value);

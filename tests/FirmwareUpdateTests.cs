@@ -107,12 +107,6 @@ namespace Tests
         private void Drop(string path) => Call("c_DragDrop", _form,
             new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
 
-        private static void Pump(Func<bool> until, int ms = 20000)
-        {
-            Stopwatch w = Stopwatch.StartNew();
-            while (!until() && w.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
         /// <summary>Writes an image of a 16-byte header (product id 0x24) and size payload bytes; returns the file.</summary>
         private static byte[] Image(string name, int size)
         {
@@ -171,7 +165,7 @@ namespace Tests
             UsbDataSend.DevRecData += CountReply;
             Click("btn_Ok_Click");
             // erase, opening frame, 3 blocks of 512 (1300 bytes), closing frame
-            Pump(() => _tips.Count > 0 && _replies == 6);
+            Ui.Pump(() => _tips.Count > 0 && _replies == 6);
             CollectionAssert.AreEqual(new[] { Tip("C0014") }, _tips);
             Assert.AreEqual(6, _replies);
             WinCtls.MyProgressBar bar = Field<WinCtls.MyProgressBar>("pBar");
@@ -192,8 +186,8 @@ namespace Tests
                 if (Interlocked.Increment(ref _replies) == 1 && UsbDataSend.DevFrameList.TryPeek(out byte[] f)) f[f.Length - 1] ^= 0xFF;
             };
             Click("btn_Ok_Click");
-            Pump(() => _tips.Count > 0 && _replies == 2);
-            Pump(() => false, 500);
+            Ui.Pump(() => _tips.Count > 0 && _replies == 2);
+            Ui.Pump(() => false, 500);
             CollectionAssert.AreEqual(new[] { Tip("C0016") }, _tips);
             Assert.AreEqual(2, _replies);
             Assert.AreEqual(0, Field<WinCtls.MyProgressBar>("pBar").Value);
