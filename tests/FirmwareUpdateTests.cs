@@ -137,14 +137,22 @@ namespace Tests
         }
 
         [Test]
-        public void DropOfAFileThatIsNotBinShowsC0015()
+        public void DropTakesABinAndShowsC0015ForAnyOtherFile()
         {
+            Image("fw.bin", 1000);
             File.WriteAllText(Path.Combine(Dir, "notes.txt"), "text");
+            string path = Path.Combine(Dir, "fw.bin");
             Open();
-            Drop(Dir + "\\notes.txt");
+            Drop(path);
+            Assert.AreEqual(path, Field<TextBox>("txt_BinPath").Text);
+            Assert.AreEqual(1000, Field<byte[]>("_binData").Length);
+            string config = File.ReadAllText(AtStartup("config.xml"));
+            StringAssert.Contains("<filepath>" + path + "</filepath>", config);
+            StringAssert.Contains("<filename>fw.bin</filename>", config);
+            CollectionAssert.IsEmpty(_tips);
+            Drop(Path.Combine(Dir, "notes.txt"));
             CollectionAssert.AreEqual(new[] { Tip("C0015") }, _tips);
-            Assert.AreEqual("", Field<TextBox>("txt_BinPath").Text);
-            Assert.IsNull(Field<byte[]>("_binData"));
+            Assert.AreEqual(path, Field<TextBox>("txt_BinPath").Text);
         }
 
         [Test]
@@ -161,7 +169,7 @@ namespace Tests
             byte[] payload = Image("fw.bin", 1300);
             File.Delete(Dump);
             Open().ExitApp = false;
-            Drop(Dir + "\\fw.bin");
+            Drop(Path.Combine(Dir, "fw.bin"));
             UsbDataSend.DevRecData += CountReply;
             Click("btn_Ok_Click");
             // erase, opening frame, 3 blocks of 512 (1300 bytes), closing frame
@@ -178,7 +186,7 @@ namespace Tests
         {
             Image("fw.bin", 1300);
             Open();
-            Drop(Dir + "\\fw.bin");
+            Drop(Path.Combine(Dir, "fw.bin"));
             // After the erase reply the opening frame waits in the queue; a broken checksum makes the
             // stand-in answer result 1.
             UsbDataSend.DevRecData += r =>

@@ -484,18 +484,18 @@ namespace FirmwareUpdate
 
         private void c_DragDrop(object sender, DragEventArgs e)
         {
-            // Only the first dropped file is taken; it is split at the last backslash into folder
-            // p and name n.
+            // Only the first dropped file is taken; it is split at the last directory separator
+            // (the backslash on Windows) into folder p and name n.
             string path = ((System.Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString();
-            string p = path.Substring(0, path.LastIndexOf("\\"));
-            string n = path.Replace(p + "\\", "");
+            string p = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
+            string n = path.Replace(p + Path.DirectorySeparatorChar, "");
             // The name only has to contain ".bin"; any other file shows a tip and changes nothing.
             if (!n.Contains(".bin")) { CCommon.ShowTips("C0015"); }
             else
             {
                 txt_BinPath.Text = path;
                 dt.Rows[0]["filepath"] = path;
-                dt.Rows[0]["filename"] = path.Replace(p + "\\", "");
+                dt.Rows[0]["filename"] = path.Replace(p + Path.DirectorySeparatorChar, "");
                 ReadBinMess();
                 string path1 = Application.StartupPath + "\\config.xml";
                 DataSet ds = new DataSet();
