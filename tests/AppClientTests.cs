@@ -356,6 +356,16 @@ namespace Tests
 
             Field<CheckBox>(F2, "Out3").Checked = true;
             Assert.IsTrue(eq.PeqList.ContainsKey(3) && eq.HLpList.ContainsKey(3));
+
+            // A ticked channel linked to all and made current has no overlay; its band still goes to every linked channel.
+            Click(F5, "btn_All_Link_Click");
+            Ui.Pump(() => !Field<bool>(F1, "_isRead"));
+            Call(F1, "tb_MouseDown", Fader("Out3"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            slider = (EqControl)Field<Panel>(F2, "pnl_Eqc").Controls["eqc_3"];
+            Drag(slider, new Point(track.X, track.Bottom - 10), new Point(track.X, track.Bottom - 12));
+            Settle();
+            Assert.Less(slider.Gain, -5f);
+            for (int i = 0; i < 8; i++) Assert.AreEqual(slider.Gain, Device(Mess.PeqList["Out" + i][3]).Peq.Gain);
         }
 
         [Test]
