@@ -495,7 +495,7 @@ namespace FirmwareUpdate
             {
                 txt_BinPath.Text = path;
                 dt.Rows[0]["filepath"] = path;
-                dt.Rows[0]["filename"] = path.Replace(p + Path.DirectorySeparatorChar, "");
+                dt.Rows[0]["filename"] = n;
                 ReadBinMess();
                 string path1 = Application.StartupPath + "\\config.xml";
                 DataSet ds = new DataSet();
