@@ -244,7 +244,7 @@ namespace Tests
         }
 
         [Test]
-        public void LeftToRightCopiesEachPairAndStopsOnAnError()
+        public void LeftToRightCopiesEachPairRunsAgainAfterAnErrorAndClosesWithNoPair()
         {
             Open();
             Mess.HpfList["Out2"].Hlpf.Fc = 250;
@@ -257,8 +257,9 @@ namespace Tests
             Assert.AreEqual(250u, Device(Mess.HpfList["Out3"]).Hlpf.Fc);
             Assert.AreEqual(-4f, Device(Mess.PeqList["Out5"][3]).Peq.Gain);
 
-            // Second run: the second frame goes out with a bad checksum, so the device answers an error.
-            int left = -1, later = -1;
+            // Second run: the second frame goes out with a bad checksum, so the device answers an error that
+            // ends the batch; OK then runs it again.
+            int left = -1, ticks = 0;
             Form dialog = null;
             _dialog = f =>
             {
@@ -269,17 +270,28 @@ namespace Tests
                     Click(f, "btn_OK_Click");
                     frames.Peek().Data[frames.Peek().Data.Length - 1] ^= 0xFF;
                 }
-                else if (left < 0) { if (_acks.Contains(1u)) left = frames.Count; }
-                else { later = frames.Count; Click(f, "btn_Close_Click"); }
+                else if (left < 0) { if (_acks.Contains(1u)) { left = frames.Count; Click(f, "btn_OK_Click"); } }
+                else if (++ticks == 300) Click(f, "btn_Close_Click");
             };
             _acks.Clear();
             Click(F5, "btn_LR_Link_Click");
-            Assert.AreEqual(new uint[] { 0, 1 }, _acks);
-            // 4 pairs of 2 filters and 31 bands; the first frame and the failed second went out.
-            Assert.AreEqual(new[] { 4 * 33 - 2, 4 * 33 - 2 }, new[] { left, later });
-            Assert.AreEqual(DialogResult.Cancel, dialog.DialogResult);
-            // Lr_Link leaves the closed dialog undisposed, and its stopped batch would go on with later acknowledgements.
-            dialog.Dispose();
+            // 4 pairs of 2 filters and 31 bands; the first frame and the failed second went out, then all again.
+            Assert.AreEqual(4 * 33 - 2, left);
+            Assert.AreEqual(new uint[] { 0, 1 }.Concat(Enumerable.Repeat(0u, 4 * 33)), _acks);
+            Assert.AreEqual(DialogResult.OK, dialog.DialogResult);
+
+            // With the right channels off no left channel has a partner, so OK has nothing to send and closes.
+            foreach (string chn in new[] { "Out1", "Out3", "Out5", "Out7" })
+            {
+                Click(F1, "tb_OutMdClick", Fader(chn));
+                Field<ToolStripMenuItem>(F1, "ts_0").PerformClick();
+            }
+            Exception error = null;
+            _dialog = f => { _dialog = null; dialog = f; try { Click(f, "btn_OK_Click"); } catch (Exception e) { error = e; f.Close(); } };
+            Click(F5, "btn_LR_Link_Click");
+            Assert.IsNull(error);
+            Assert.AreEqual(DialogResult.OK, dialog.DialogResult);
+            CollectionAssert.IsEmpty(AppCommon.AmLink);
         }
 
         [Test]

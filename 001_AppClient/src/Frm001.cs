@@ -1154,6 +1154,7 @@ namespace AppClient
         {
             Frm001a frm = new Frm001a();
             frm.ShowDialog();
+            frm.Dispose();
             if (frm.DialogResult != DialogResult.OK)
                 return false;
 

@@ -13,6 +13,7 @@ namespace AppClient
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            DevOpt.DataReceive.RecAckEvents -= ReadForAck;
             if (disposing && (components != null))
             {
                 components.Dispose();

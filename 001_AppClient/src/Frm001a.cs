@@ -1,9 +1,10 @@
 /*
  * Copies the filter and equaliser settings of each channel on the chosen side onto its paired
  * channel, building one device frame per copied setting. btn_OK_Click fills the frame queue; if
- * the unit is offline it only refreshes the main form and closes. Otherwise it sends the first
- * frame, and ReadForAck sends each later frame as the previous one is acknowledged, advancing the
- * progress bar. Both handlers run on the UI thread and share _isRead and the queue.
+ * the unit is offline or no channel has a partner it only refreshes the main form and closes.
+ * Otherwise it sends the first frame, and ReadForAck sends each later frame as the previous one is
+ * acknowledged, advancing the progress bar; an error acknowledgement ends the transfer, so OK can
+ * start it again. Both handlers run on the UI thread and share _isRead and the queue.
  */
 using System;
 using System.Collections.Generic;
@@ -17,8 +18,8 @@ namespace AppClient
     public partial class Frm001a : BaseForm
     {
         /// <summary>
-        /// True from sending the first frame until the last acknowledgement. It blocks a second OK
-        /// click and makes acknowledgements outside a transfer be ignored.
+        /// True from sending the first frame until the last or an error acknowledgement. It blocks a
+        /// second OK click and makes acknowledgements outside a transfer be ignored.
         /// </summary>
         private bool _isRead = false;
 
@@ -73,7 +74,7 @@ namespace AppClient
                     _tempDic.Enqueue(df);
                 }
             }
-            if (!devmMHS.Online)
+            if (!devmMHS.Online || _tempDic.Count == 0)
             {
                 InitiRefresh();
                 this.DialogResult = DialogResult.OK;
@@ -104,7 +105,7 @@ namespace AppClient
             // only touched there. Invoke needs a window handle, hence the check above.
             this.Invoke((MethodInvoker)delegate
              {
-                 if (err != 0) return;
+                 if (err != 0) { _isRead = false; pBar.Visible = false; return; }
                  if (!_isRead) return;
                  // An empty queue means this acknowledgement was for the last frame, so the main
                  // form is refreshed and the dialog closes with OK.
