@@ -65,7 +65,7 @@ namespace Tests
         public void Stop()
         {
             _timer.Dispose();
-            // Each UpdateFrm subscribes DevRecData for the life of the process; drop the closed forms' handlers.
+            // Drops the handlers the tests added to DevRecData.
             typeof(UsbDataSend).GetField("DevRecData", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             if (_form != null && !_form.IsDisposed) { _form.ExitApp = true; _form.Close(); }
             File.Delete(AtStartup("config.xml"));
@@ -137,7 +137,7 @@ namespace Tests
         }
 
         [Test]
-        public void DropTakesABinAndShowsC0015ForAnyOtherFile()
+        public void DropTakesABinShowsC0015ForAnyOtherFileAndDropsTheImageForAShortOne()
         {
             Image("fw.bin", 1000);
             File.WriteAllText(Path.Combine(Dir, "notes.txt"), "text");
@@ -153,6 +153,11 @@ namespace Tests
             Drop(Path.Combine(Dir, "notes.txt"));
             CollectionAssert.AreEqual(new[] { Tip("C0015") }, _tips);
             Assert.AreEqual(path, Field<TextBox>("txt_BinPath").Text);
+            // A file shorter than the header leaves no image, so start asks for one instead of sending fw.bin.
+            File.WriteAllBytes(Path.Combine(Dir, "short.bin"), new byte[8]);
+            Drop(Path.Combine(Dir, "short.bin"));
+            Click("btn_Ok_Click");
+            CollectionAssert.AreEqual(new[] { Tip("C0015"), Tip("C0008") }, _tips);
         }
 
         [Test]
@@ -182,7 +187,7 @@ namespace Tests
         }
 
         [Test]
-        public void NonZeroResultStopsTheTransferWithC0016()
+        public void NonZeroResultStopsTheTransferWithC0016AndStartRunsItAgain()
         {
             Image("fw.bin", 1300);
             Open();
@@ -199,6 +204,28 @@ namespace Tests
             CollectionAssert.AreEqual(new[] { Tip("C0016") }, _tips);
             Assert.AreEqual(2, _replies);
             Assert.AreEqual(0, Field<WinCtls.MyProgressBar>("pBar").Value);
+            Assert.IsTrue(UsbDataSend.DevFrameList.IsEmpty);
+            // A new start runs the whole update, which closes the form with OK.
+            Click("btn_Ok_Click");
+            Ui.Pump(() => _form.IsDisposed);
+            Assert.AreEqual(DialogResult.OK, _form.DialogResult);
+        }
+
+        [Test]
+        public void NoReconnectAfterTheEraseShowsC0016AndSendsNothingMore()
+        {
+            Image("fw.bin", 1300);
+            // Subscribed before the form's handler, so the link is gone when the form reconnects after the erase reply.
+            UsbDataSend.DevRecData += r => File.Move(StandIn.Link, StandIn.Link + ".away");
+            Open();
+            Drop(Path.Combine(Dir, "fw.bin"));
+            try
+            {
+                Click("btn_Ok_Click");
+                Ui.Pump(() => _tips.Count > 0);
+            }
+            finally { File.Move(StandIn.Link + ".away", StandIn.Link); }
+            CollectionAssert.AreEqual(new[] { Tip("C0016") }, _tips);
             Assert.IsTrue(UsbDataSend.DevFrameList.IsEmpty);
         }
 

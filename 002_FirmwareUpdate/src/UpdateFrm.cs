@@ -52,8 +52,8 @@ namespace FirmwareUpdate
         bool _online = false;
         private bool f;
         /// <summary>
-        /// Set on the first good reply and cleared when the last one arrives, so start clicks in
-        /// between are ignored.
+        /// Set on the first good reply and cleared when the last one arrives or the update fails, so
+        /// start clicks in between are ignored.
         /// </summary>
         private bool _isUpdating = false;
         /// <summary>
@@ -203,6 +203,7 @@ namespace FirmwareUpdate
         /// </summary>
         private void ReadBinMess()
         {
+            FileStream fs = null;
             try
             {
                 // An empty name or path, or a missing file, leaves the previous image in place.
@@ -211,14 +212,14 @@ namespace FirmwareUpdate
                 if (path == "" || name == "") return;
                 if (!File.Exists(path)) return;
                 txt_BinPath.Text = path;
-                FileStream fs = new FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
+                fs = new FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 byte[] data = new byte[16];
                 fs.Read(data, 0, 16);
                 // The first 16 bytes are a header; byte 0 is the product id and the rest is sent.
                 // Example: a 16400-byte file gives a 16384-byte payload.
                 proId = data[0];
                 // A file shorter than 16 bytes makes this size negative and throws; the catch
-                // leaves _binData unchanged.
+                // then closes the file and drops the image, so start asks for another.
                 byte[] binData = new byte[fs.Length - 16];
                 fs.Position = 16;
                 fs.Read(binData, 0, binData.Length);
@@ -227,6 +228,8 @@ namespace FirmwareUpdate
             }
             catch (Exception)
             {
+                if (fs != null) fs.Close();
+                _binData = null;
             }
         }
         /// <summary>
@@ -281,7 +284,7 @@ namespace FirmwareUpdate
                 dt.Rows[0]["filepath"] = path;
                 dt.Rows[0]["filename"] = op.SafeFileName;
                 // ReadBinMess swallows its errors, so the new path is saved even if the image
-                // could not be read.
+                // could not be read; then no image is held and start asks for one.
                 ReadBinMess();
                 string path1 = Application.StartupPath + "\\config.xml";
                 DataSet ds = new DataSet();
@@ -389,6 +392,7 @@ namespace FirmwareUpdate
                 // clears the queue.
                 if (ack.Result > 0)
                 {
+                    _isUpdating = false;
                     CCommon.ShowTips("C0016");
                     return;
                 }
@@ -402,9 +406,9 @@ namespace FirmwareUpdate
                     {
                         Thread.Sleep(1000);//擦除后休1000
                         DateTime dtnow = System.DateTime.Now;
-                        bool connect;
+                        bool connect = false;
                         // Closes and reopens the link 2 ms apart until it connects or 7 seconds
-                        // pass.
+                        // pass; if it never does, the update stops as on an error result.
                         while (dtnow.AddMilliseconds(7000) > System.DateTime.Now)
                         {
                             UsbDataSend.CloseUSB();
@@ -413,6 +417,12 @@ namespace FirmwareUpdate
                                 break;
                             else
                                 Thread.Sleep(2);
+                        }
+                        if (!connect)
+                        {
+                            _isUpdating = false;
+                            CCommon.ShowTips("C0016");
+                            return;
                         }
                         _addData = false;//只加一次数据
                         // Block count rounds up. Example: 1300 bytes gives 1300 / 512 = 2 with 276
@@ -524,6 +534,7 @@ namespace FirmwareUpdate
         {
             UsbDataSend.SendThreadClose();//结束线程
             UsbDataSend.CloseUSB();
+            UsbDataSend.DevRecData -= new UsbDataSend.RecEvents(DevRecData);
             if (!ExitApp) Environment.Exit(0);   
         }
 
