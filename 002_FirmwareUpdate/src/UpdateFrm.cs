@@ -50,7 +50,7 @@ namespace FirmwareUpdate
         /// </summary>
         bool _addData = true;
         bool _online = false;
-        private bool f;
+        private bool _exitApp;
         /// <summary>
         /// Set on the first good reply and cleared when the last one arrives or the update fails, so
         /// start clicks in between are ignored.
@@ -62,8 +62,8 @@ namespace FirmwareUpdate
         /// </summary>
         public bool ExitApp
         {
-            set { this.f = value; }
-            get { return this.f; }
+            set { this._exitApp = value; }
+            get { return this._exitApp; }
         }
         /// <summary>
         /// Stores the language code and writes it into Update.XML's first row; if that file is
@@ -84,7 +84,7 @@ namespace FirmwareUpdate
                     }
                     else
                     {
-                        ReadXmlTable(path);
+                        WriteLangType(path);
                     }
                 }
                 catch
@@ -126,7 +126,7 @@ namespace FirmwareUpdate
                     }
                     // The language is written first, so the reload below sees it; table 0 becomes
                     // the settings and table 1 the texts CCommon looks up.
-                    ReadXmlTable(path);
+                    WriteLangType(path);
                     DataSet ds = new DataSet();
                     ds.ReadXml(path);
                     dt = ds.Tables[0];
@@ -286,10 +286,10 @@ namespace FirmwareUpdate
                 // ReadBinMess swallows its errors, so the new path is saved even if the image
                 // could not be read; then no image is held and start asks for one.
                 ReadBinMess();
-                string path1 = Application.StartupPath + "\\config.xml";
+                string configPath = Application.StartupPath + "\\config.xml";
                 DataSet ds = new DataSet();
                 ds.Tables.Add(dt.Copy());
-                FileStream fs = new FileStream(path1, FileMode.Create);
+                FileStream fs = new FileStream(configPath, FileMode.Create);
                 XmlTextWriter writer = new XmlTextWriter(fs, Encoding.GetEncoding("gb2312"));
                 writer.Formatting = Formatting.Indented;
                 writer.Indentation = 6;//XML档案的分层次属性设置为“6”
@@ -349,9 +349,8 @@ namespace FirmwareUpdate
                 fr.AskEnd = 0xAA;
                 fr.PresetErase = 1;
                 fr.Size = (ushort)_binData.Length;
-                // Here dt is the frame bytes, hiding the settings field inside this block.
-                byte[] dt = BuildFrame.BuildAsk(fr,proId);
-                UsbDataSend.DevFrameList.Enqueue(dt);
+                byte[] frame = BuildFrame.BuildAsk(fr,proId);
+                UsbDataSend.DevFrameList.Enqueue(frame);
             }
         }
 
@@ -427,37 +426,37 @@ namespace FirmwareUpdate
                         _addData = false;//只加一次数据
                         // Block count rounds up. Example: 1300 bytes gives 1300 / 512 = 2 with 276
                         // bytes left, so 3 blocks.
-                        int num = _binData.Length / 512;
-                        if (_binData.Length % 512 != 0) num++;
+                        int blockCount = _binData.Length / 512;
+                        if (_binData.Length % 512 != 0) blockCount++;
                         W_Ask fr = new W_Ask();
                         fr.AskEnd = 0xAA;
                         fr.PresetErase = 1;
                         // Unlike the start button's request, this opening frame carries the block
                         // count as its size.
-                        fr.Size = (ushort)num;
-                        byte[] dt = BuildFrame.BuildAsk(fr,proId);
-                        _tempList.Enqueue(dt);
+                        fr.Size = (ushort)blockCount;
+                        byte[] frame = BuildFrame.BuildAsk(fr,proId);
+                        _tempList.Enqueue(frame);
                         W_Block bl = new W_Block();
-                        for (int i = 0; i < num; i++)
+                        for (int i = 0; i < blockCount; i++)
                         {
                             // A fresh zero-filled buffer each pass pads the last block: in the
                             // 1300-byte example, block 3 copies 276 bytes and keeps 236 zeros.
-                            byte[] _512 = new byte[512];
-                            Array.Copy(_binData, 512 * i, _512, 0, Math.Min(_512.Length, _binData.Length - 512 * i));
+                            byte[] block = new byte[512];
+                            Array.Copy(_binData, 512 * i, block, 0, Math.Min(block.Length, _binData.Length - 512 * i));
                             // bl is reused, but each frame is built before the next pass changes
                             // it; blocks are numbered from 1 and carry the total count.
-                            bl.BlockDatas = _512;
+                            bl.BlockDatas = block;
                             bl.CurrentNum = (ushort)(i + 1);
-                            bl.Size = (ushort)num;
-                            dt = BuildFrame.BuildBlock(bl,proId);
-                            _tempList.Enqueue(dt);
+                            bl.Size = (ushort)blockCount;
+                            frame = BuildFrame.BuildBlock(bl,proId);
+                            _tempList.Enqueue(frame);
                         }
                         // The closing frame reuses fr with end marker 0x55 and the byte count as
                         // its size.
                         fr.AskEnd = 0x55;
                         fr.Size = (ushort)_binData.Length;
-                        dt = BuildFrame.BuildAsk(fr,proId);
-                        _tempList.Enqueue(dt);
+                        frame = BuildFrame.BuildAsk(fr,proId);
+                        _tempList.Enqueue(frame);
                         // Only the opening frame is sent now; the blocks and the closing frame
                         // each wait for the next reply.
                         UsbDataSend.DevFrameList.Enqueue(_tempList.Dequeue());
@@ -507,10 +506,10 @@ namespace FirmwareUpdate
                 dt.Rows[0]["filepath"] = path;
                 dt.Rows[0]["filename"] = n;
                 ReadBinMess();
-                string path1 = Application.StartupPath + "\\config.xml";
+                string configPath = Application.StartupPath + "\\config.xml";
                 DataSet ds = new DataSet();
                 ds.Tables.Add(dt.Copy());
-                FileStream fs = new FileStream(path1, FileMode.Create);
+                FileStream fs = new FileStream(configPath, FileMode.Create);
                 XmlTextWriter writer = new XmlTextWriter(fs, Encoding.GetEncoding("gb2312"));
                 writer.Formatting = Formatting.Indented;
                 writer.Indentation = 6;//XML档案的分层次属性设置为“6”
@@ -542,7 +541,7 @@ namespace FirmwareUpdate
         /// Rewrites the whole file with table 0, row 0's langtype set to the current language; a
         /// file without that column throws, and the callers swallow that.
         /// </summary>
-        private static void ReadXmlTable(string path)
+        private static void WriteLangType(string path)
         {
             DataSet ds = new DataSet();
             ds.ReadXml(path);
