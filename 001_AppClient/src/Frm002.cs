@@ -183,34 +183,33 @@ namespace AppClient
 			// names first and hex codes second.
 			DataRow[] row = dt.Select(@"module='HPF' and chntype='Out' and parmname='Type' ");
 
-			string tmp = row[0]["fixedval"].ToString().Replace("\n", "");
-			string[] shuzu = tmp.Split('|');
-			string[] str = shuzu[0].Split(',');
-			hltpList = str.ToList();
-			EqhltpList = shuzu[1].Split(',').ToList();
-			foreach (string s in str)
+			string[] fixedParts = row[0]["fixedval"].ToString().Replace("\n", "").Split('|');
+			string[] typeNames = fixedParts[0].Split(',');
+			hltpList = typeNames.ToList();
+			EqhltpList = fixedParts[1].Split(',').ToList();
+			foreach (string s in typeNames)
 			{
 				// Each name has the form Family_Suffix; only ButterWorth, Bessel and Linkwitz are
 				// sorted, and other names stay only in hltpList.
-				string[] tmps = s.Split('_');
-				if (tmps[0].Equals("ButterWorth"))
+				string[] nameParts = s.Split('_');
+				if (nameParts[0].Equals("ButterWorth"))
 				{
-					bwList.Add(tmps[1]);
+					bwList.Add(nameParts[1]);
 				}
-				else if (tmps[0].Equals("Bessel"))
+				else if (nameParts[0].Equals("Bessel"))
 				{
-					bsList.Add(tmps[1]);
+					bsList.Add(nameParts[1]);
 				}
-				else if (tmps[0].Equals("Linkwitz"))
+				else if (nameParts[0].Equals("Linkwitz"))
 				{
-					lwList.Add(tmps[1]);
+					lwList.Add(nameParts[1]);
 				}
 			}
 
 			#endregion 处理滤波器下拉列表框
 
 			//均衡控件初始化
-			InilitEqControl();
+			InitEqControl();
 
 			Eq.ColorList.Clear();
 			// _chn was just set to Out0, so idx is 0 and channel 0 gets the main colour.
@@ -270,7 +269,7 @@ namespace AppClient
 		/// <summary>
 		/// 均衡控件初始化
 		/// </summary>
-		private void InilitEqControl()
+		private void InitEqControl()
 		{
 			// Rebuilds only when the slider count differs from the channel's band count; an equal
 			// count reuses whatever sliders are present.
@@ -365,7 +364,7 @@ namespace AppClient
 
 			//发送过来的均衡个数发生变化时会重新创建均衡控件
 			if (pnl_Eqc.Controls.Count != Eq.PeqCount)
-				InilitEqControl();
+				InitEqControl();
 
 			_eqBypass = true;
 			for (int j = 0; j < dm.PeqList[_chn].Length; j++)
@@ -404,8 +403,8 @@ namespace AppClient
 		public void RefreshHlp()
 		{
 			DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-			byte hltype = Convert.ToByte(EqhltpList[(int)dm.HpfList[_chn].Hlpf.Type], 16);
-			byte lltype = Convert.ToByte(EqhltpList[(int)dm.LpfList[_chn].Hlpf.Type], 16);
+			byte hltype = Convert.ToByte(EqhltpList[dm.HpfList[_chn].Hlpf.Type], 16);
+			byte lltype = Convert.ToByte(EqhltpList[dm.LpfList[_chn].Hlpf.Type], 16);
 
 			Eq.SetHlp("H", dm.HpfList[_chn].Hlpf.Fc, hltype, dm.HpfList[_chn].Hlpf.Bypass);
 			Eq.SetHlp("L", dm.LpfList[_chn].Hlpf.Fc, lltype, dm.LpfList[_chn].Hlpf.Bypass);
@@ -426,8 +425,7 @@ namespace AppClient
 			DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
 			EqControl ctrl = sender as EqControl;
 			// The band number comes from the control name: eqc_7 gives 7.
-			int idx = int.Parse(ctrl.Name.Replace("eqc_", ""));
-			_eqIndex = idx;
+			_eqIndex = int.Parse(ctrl.Name.Replace("eqc_", ""));
 			dm.PeqList[_chn][_eqIndex].Peq.Gain = ctrl.Gain;
 			dm.PeqList[_chn][_eqIndex].Peq.Bypass = ctrl.Bypass;
 			dm.PeqList[_chn][_eqIndex].Peq.Fc = ctrl.Fc;
@@ -439,8 +437,8 @@ namespace AppClient
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					// Linked channels with fewer bands than this index are left alone.
 					if (dm.PeqList[s1].Length <= _eqIndex)
@@ -450,7 +448,7 @@ namespace AppClient
 					// _filterList.
 					if (_filterList.Contains(s1))
 					{
-						int i = int.Parse(s1.Replace("Out", "").ToString());
+						int i = int.Parse(s1.Replace("Out", ""));
 						Eq.SetOtherEq(i, _eqIndex, dm.PeqList[s1][_eqIndex].Peq.Type, dm.PeqList[s1][_eqIndex].Peq.Fc, dm.PeqList[s1][_eqIndex].Peq.Gain, dm.PeqList[s1][_eqIndex].Peq.Q, dm.PeqList[s1][_eqIndex].Peq.Bypass);
 					}
 				}
@@ -478,8 +476,8 @@ namespace AppClient
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					if (dm.PeqList[s1].Length <= tm_Send.EqIndex)
 						continue;
@@ -501,8 +499,7 @@ namespace AppClient
 
 			EqControl ctrl = sender as EqControl;
 			DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-			int idx = int.Parse(ctrl.Name.Replace("eqc_", ""));
-			_eqIndex = idx;
+			_eqIndex = int.Parse(ctrl.Name.Replace("eqc_", ""));
 			dm.PeqList[_chn][_eqIndex].Peq.Gain = ctrl.Gain;
 			dm.PeqList[_chn][_eqIndex].Peq.Bypass = ctrl.Bypass;
 			dm.PeqList[_chn][_eqIndex].Peq.Fc = ctrl.Fc;
@@ -514,8 +511,8 @@ namespace AppClient
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					if (dm.PeqList[s1].Length <= _eqIndex)
 						continue;
@@ -535,8 +532,7 @@ namespace AppClient
 			DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
 
 			EqControl ctrl = sender as EqControl;
-			int idx = int.Parse(ctrl.Name.Replace("eqc_", ""));
-			_eqIndex = idx;
+			_eqIndex = int.Parse(ctrl.Name.Replace("eqc_", ""));
 			Eq.CurrEqIndex = _eqIndex;
 			Eq.SelectType = EqualizerList.Select.Peq;
 
@@ -571,8 +567,8 @@ namespace AppClient
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					if (dm.PeqList[s1].Length <= _eqIndex)
 						continue;
@@ -581,7 +577,7 @@ namespace AppClient
 					//滤波的关联
 					if (_filterList.Contains(s1))
 					{
-						int i = int.Parse(s1.Replace("Out", "").ToString());
+						int i = int.Parse(s1.Replace("Out", ""));
 						Eq.SetOtherEq(i, _eqIndex, dm.PeqList[s1][_eqIndex].Peq.Type, dm.PeqList[s1][_eqIndex].Peq.Fc, dm.PeqList[s1][_eqIndex].Peq.Gain, dm.PeqList[s1][_eqIndex].Peq.Q, dm.PeqList[s1][_eqIndex].Peq.Bypass);
 					}
 				}
@@ -604,8 +600,8 @@ namespace AppClient
             Eq.AllByPass = bBypass;
             // Expects Frm005 to be registered in AppCommon.OpenForm so that it can refresh its
             // bypass display.
-            Frm005 f = AppCommon.OpenForm["Frm005"] as Frm005;
-            f.SetBypass();
+            Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
+            frm005.SetBypass();
 		}
 
 		/// <summary>
@@ -621,8 +617,7 @@ namespace AppClient
 				var t = cl as EqControl;
 				t.Activity = t.Name == ctrl.Name;
 			}
-			int idx = int.Parse(ctrl.Name.Replace("eqc_", ""));
-			_eqIndex = idx;
+			_eqIndex = int.Parse(ctrl.Name.Replace("eqc_", ""));
 			Eq.CurrEqIndex = _eqIndex;
 		}
 
@@ -642,18 +637,18 @@ namespace AppClient
 			dm.PeqList[_chn][_eqIndex].Peq.Type = Eq.MainPeqList[_eqIndex].Type;
 			// Only Fc, gain and Q are pushed back to the slider; its bypass state is left as it
 			// is.
-			var ct = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
-			ct.Fc = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Fc;
-			ct.Gain = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Gain;
-			ct.Q = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Q;
+			var ctrl = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
+			ctrl.Fc = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Fc;
+			ctrl.Gain = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Gain;
+			ctrl.Q = dm.PeqList[_chn][Eq.CurrEqIndex].Peq.Q;
 
 			//关联通道设置
 			foreach (string s in AppCommon.AmLink)
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					if (dm.PeqList[s1].Length <= _eqIndex)
 						continue;
@@ -661,7 +656,7 @@ namespace AppClient
 
 					if (_filterList.Contains(s1))
 					{
-						int i = int.Parse(s1.Replace("Out", "").ToString());
+						int i = int.Parse(s1.Replace("Out", ""));
 						Eq.SetOtherEq(i, _eqIndex, dm.PeqList[s1][_eqIndex].Peq.Type, dm.PeqList[s1][_eqIndex].Peq.Fc, dm.PeqList[s1][_eqIndex].Peq.Gain, dm.PeqList[s1][_eqIndex].Peq.Q, dm.PeqList[s1][_eqIndex].Peq.Bypass);
 					}
 				}
@@ -679,17 +674,16 @@ namespace AppClient
 		private void Eq_EqPressed(object sender, EventArgs e)
 		{
 			DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-			int idx = Eq.CurrEqIndex;
-			_eqIndex = idx;
-			var ctrl2 = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
+			_eqIndex = Eq.CurrEqIndex;
+			var ctrl = pnl_Eqc.Controls["eqc_" + Eq.CurrEqIndex] as EqControl;
 			foreach (Control cl in pnl_Eqc.Controls)
 			{
 				var t = cl as EqControl;
-				t.Activity = t.Name == ctrl2.Name;
+				t.Activity = t.Name == ctrl.Name;
 				if (t.Activity)
 					t.Focus();
 			}
-			ctrl2.SetGainFouse();
+			ctrl.SetGainFouse();
 		}
 
 		/// <summary>
@@ -713,8 +707,8 @@ namespace AppClient
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					if (dm.PeqList[s1].Length <= _eqIndex)
 						continue;
@@ -737,32 +731,31 @@ namespace AppClient
 			// come from single rows.
 			DataTable dt = CSysMess.CurDevRow["defdt"] as DataTable;
 			DataRow[] row = dt.Select(@"module='PEQ' and chntype='Out' and parmname='Fc'");
-			string tmpstr = row[0]["defvalue"].ToString();
-			string[] tmpvalue = tmpstr.Split(',');
+			string[] defaultFcs = row[0]["defvalue"].ToString().Split(',');
 			DevMess dm = (CSysMess.CurDevRow["mess"] as DevMess);
 			//恢复预置的均衡
 			String sql = "module='PEQ' and chntype='Out'";
 			DataRow[] myrow;
 			byte proid=Convert.ToByte(CSysMess.CurDevRow["proid"].ToString());
-			// For proid 160, Out2 and Out3 take Fc from mhl, and Out4 and Out5 take it from mh2,
+			// For proid 160, Out2 and Out3 take Fc from fcOut23, and Out4 and Out5 take it from fcOut45,
 			// both indexed by band.
-			uint[] mhl = new uint[] { 25, 40, 63, 100, 160, 250, 400, 630, 1000, 1600, 2500, 4000, 6300, 10000, 16000 };
-			uint[] mh2 = new uint[] { 25, 40, 63, 100, 160, 250, 400, 630, 1000 };
+			uint[] fcOut23 = new uint[] { 25, 40, 63, 100, 160, 250, 400, 630, 1000, 1600, 2500, 4000, 6300, 10000, 16000 };
+			uint[] fcOut45 = new uint[] { 25, 40, 63, 100, 160, 250, 400, 630, 1000 };
 			for (int i = 0; i < dm.PeqList[_chn].Length; i++)
 			{
 				//旁路
 				myrow = dt.Select(sql + " and parmname='Bypass'");
 				dm.PeqList[_chn][i].Peq.Bypass = Convert.ToByte(myrow[0]["defvalue"].ToString());
-				dm.PeqList[_chn][i].Peq.Fc = Convert.ToUInt32(tmpvalue[i]);
+				dm.PeqList[_chn][i].Peq.Fc = Convert.ToUInt32(defaultFcs[i]);
 				if (proid==160)
 				{
 					if ((_chn=="Out2"||Chn=="Out3"))
 					{
-						dm.PeqList[_chn][i].Peq.Fc = mhl[i];
+						dm.PeqList[_chn][i].Peq.Fc = fcOut23[i];
 					}
 					if (_chn=="Out4"||Chn=="Out5")
 					{
-						dm.PeqList[_chn][i].Peq.Fc=mh2[i];
+						dm.PeqList[_chn][i].Peq.Fc=fcOut45[i];
 					}
 				}
 				//增益
@@ -783,8 +776,8 @@ namespace AppClient
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						if (dm.PeqList[s1].Length <= i)
 							continue;
@@ -792,7 +785,7 @@ namespace AppClient
 
 						if (_filterList.Contains(s1))
 						{
-							int j = int.Parse(s1.Replace("Out", "").ToString());
+							int j = int.Parse(s1.Replace("Out", ""));
 							Eq.SetOtherEq(j, i, dm.PeqList[s1][i].Peq.Type, dm.PeqList[s1][i].Peq.Fc, dm.PeqList[s1][i].Peq.Gain, dm.PeqList[s1][i].Peq.Q, dm.PeqList[s1][i].Peq.Bypass);
 						}
 					}
@@ -819,8 +812,8 @@ namespace AppClient
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					// The same object is reused, and only Channel changes before each frame.
 					eqr.Channel = byte.Parse(s1.Replace("Out", ""));
@@ -833,8 +826,8 @@ namespace AppClient
 			_eqBypass = false;
 			Eq.AllByPass = _eqBypass;
 			//修改总旁路状态
-			var bface = AppCommon.OpenForm["Frm005"] as Frm005;
-			bface.SetBypass();
+			var frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
+			frm005.SetBypass();
 		}
 		/// <summary>
 		/// 总旁路
@@ -857,15 +850,15 @@ namespace AppClient
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						if (dm.PeqList[s1].Length <= i)
 							continue;
 						dm.PeqList[s1][i].Peq = (Peq)dm.PeqList[_chn][i].Peq.Clone();
 						if (_filterList.Contains(s1))
 						{
-							int j = int.Parse(s1.Replace("Out", "").ToString());
+							int j = int.Parse(s1.Replace("Out", ""));
 							Eq.SetOtherEq(j, i, dm.PeqList[s1][i].Peq.Type, dm.PeqList[s1][i].Peq.Fc, dm.PeqList[s1][i].Peq.Gain, dm.PeqList[s1][i].Peq.Q, dm.PeqList[s1][i].Peq.Bypass);
 						}
 					}
@@ -888,8 +881,8 @@ namespace AppClient
 			{
 				if (!s.Contains(_chn))
 					continue;
-				string[] shuzu = s.Split(',');
-				foreach (string s1 in shuzu)
+				string[] linkedChns = s.Split(',');
+				foreach (string s1 in linkedChns)
 				{
 					eqr.Channel = byte.Parse(s1.Replace("Out", ""));
 					FrameBuild.BuildFrame(CSysMess.CurDevRow, eqr, 17, false);
@@ -940,7 +933,7 @@ namespace AppClient
 			// MainHLpList[0] is the high-pass item and [1] the low-pass item of the main curve.
 			if (Eq.SelectedHlpItem.HorL == "H")
 			{
-				dm.HpfList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[0].Fc;
+				dm.HpfList[_chn].Hlpf.Fc = Eq.MainHLpList[0].Fc;
 				// A high-pass Fc at or below 20 counts as bypassed: dragging to 20 gives Bypass 1,
 				// and 21 gives 0.
 				dm.HpfList[_chn].Hlpf.Bypass = dm.HpfList[_chn].Hlpf.Fc <= 20 ? (byte)1 : (byte)0;
@@ -948,15 +941,15 @@ namespace AppClient
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						dm.HpfList[s1].Hlpf = (Hlpf)dm.HpfList[_chn].Hlpf.Clone();
-						int i = int.Parse(s1.Replace("Out", "").ToString());
+						int i = int.Parse(s1.Replace("Out", ""));
 						// Linked channels are redrawn only if they are shown as overlays.
 						if (Eq.HLpList.ContainsKey(i))
 						{
-							byte hltype = Convert.ToByte(EqhltpList[(int)dm.HpfList[s1].Hlpf.Type], 16);
+							byte hltype = Convert.ToByte(EqhltpList[dm.HpfList[s1].Hlpf.Type], 16);
 							Eq.SetOtherHlp(i, "H", dm.HpfList[s1].Hlpf.Fc, hltype, dm.HpfList[s1].Hlpf.Bypass);
 						}
 					}
@@ -965,21 +958,21 @@ namespace AppClient
 			}
 			else
 			{
-				dm.LpfList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[1].Fc;
+				dm.LpfList[_chn].Hlpf.Fc = Eq.MainHLpList[1].Fc;
 				// The low pass counts as bypassed only at exactly 22000.
 				dm.LpfList[_chn].Hlpf.Bypass = dm.LpfList[_chn].Hlpf.Fc == 22000 ? (byte)1 : (byte)0;
 				foreach (string s in AppCommon.AmLink)
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						dm.LpfList[s1].Hlpf = (Hlpf)dm.LpfList[_chn].Hlpf.Clone();
-						int i = int.Parse(s1.Replace("Out", "").ToString());
+						int i = int.Parse(s1.Replace("Out", ""));
 						if (Eq.HLpList.ContainsKey(i))
 						{
-							byte hltype = Convert.ToByte(EqhltpList[(int)dm.LpfList[s1].Hlpf.Type], 16);
+							byte hltype = Convert.ToByte(EqhltpList[dm.LpfList[s1].Hlpf.Type], 16);
 							Eq.SetOtherHlp(i, "L", dm.LpfList[s1].Hlpf.Fc, hltype, dm.LpfList[s1].Hlpf.Bypass);
 						}
 					}
@@ -991,8 +984,8 @@ namespace AppClient
 			// Frm005 then refreshes its Fc display.
 			RefreshHlp();
 
-			Frm005 f = AppCommon.OpenForm["Frm005"] as Frm005;
-			f.RefreshFc();
+			Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
+			frm005.RefreshFc();
 
 			tmHlp.HlpfType = Eq.SelectedHlpItem.HorL;
 			tmHlp.Enabled = true;
@@ -1006,15 +999,15 @@ namespace AppClient
 			DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
 			if (Eq.SelectedHlpItem.HorL == "H")
 			{
-				dm.HpfList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[0].Fc;
+				dm.HpfList[_chn].Hlpf.Fc = Eq.MainHLpList[0].Fc;
 				dm.HpfList[_chn].Hlpf.Bypass = dm.HpfList[_chn].Hlpf.Fc == 20 ? (byte)1 : (byte)0;
 				FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[_chn], 19, false);
 				foreach (string s in AppCommon.AmLink)
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						dm.HpfList[s1].Hlpf = (Hlpf)dm.HpfList[_chn].Hlpf.Clone();
 						FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.HpfList[s1], 19, false);
@@ -1024,15 +1017,15 @@ namespace AppClient
 			}
 			else
 			{
-				dm.LpfList[_chn].Hlpf.Fc = (uint)Eq.MainHLpList[1].Fc;
+				dm.LpfList[_chn].Hlpf.Fc = Eq.MainHLpList[1].Fc;
 				dm.LpfList[_chn].Hlpf.Bypass = dm.LpfList[_chn].Hlpf.Fc == 22000 ? (byte)1 : (byte)0;
 				FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[_chn], 19, false);
 				foreach (string s in AppCommon.AmLink)
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						dm.LpfList[s1].Hlpf = (Hlpf)dm.LpfList[_chn].Hlpf.Clone();
 						FrameBuild.BuildFrame(CSysMess.CurDevRow, dm.LpfList[s1], 19, false);
@@ -1043,8 +1036,8 @@ namespace AppClient
 
 			RefreshHlp();
 
-			Frm005 f = AppCommon.OpenForm["Frm005"] as Frm005;
-			f.RefreshFc();
+			Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
+			frm005.RefreshFc();
 		}
 
 		private void tmHlp_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
@@ -1061,8 +1054,8 @@ namespace AppClient
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						dm.HpfList[s1].Hlpf = (Hlpf)dm.HpfList[_chn].Hlpf.Clone();
 
@@ -1080,8 +1073,8 @@ namespace AppClient
 				{
 					if (!s.Contains(_chn))
 						continue;
-					string[] shuzu = s.Split(',');
-					foreach (string s1 in shuzu)
+					string[] linkedChns = s.Split(',');
+					foreach (string s1 in linkedChns)
 					{
 						dm.LpfList[s1].Hlpf = (Hlpf)dm.LpfList[_chn].Hlpf.Clone();
 
@@ -1118,7 +1111,7 @@ namespace AppClient
 
 			foreach (string s in outlist)
 			{
-				int i = int.Parse(s.Replace("Out", "").ToString());
+				int i = int.Parse(s.Replace("Out", ""));
 				if (s == _chn)
 					continue;
 				var hlp = new EqualizerList.Hlp[2];
@@ -1126,8 +1119,8 @@ namespace AppClient
 				hlp[1].Type = 1;
 				Eq.HLpList.Add(i, hlp);
 
-				byte hltype = Convert.ToByte(EqhltpList[(int)dm.HpfList[s].Hlpf.Type], 16);
-				byte lltype = Convert.ToByte(EqhltpList[(int)dm.LpfList[s].Hlpf.Type], 16);
+				byte hltype = Convert.ToByte(EqhltpList[dm.HpfList[s].Hlpf.Type], 16);
+				byte lltype = Convert.ToByte(EqhltpList[dm.LpfList[s].Hlpf.Type], 16);
 
 				Eq.SetOtherHlp(i, "H", dm.HpfList[s].Hlpf.Fc, hltype, dm.HpfList[s].Hlpf.Bypass);
 				Eq.SetOtherHlp(i, "L", dm.LpfList[s].Hlpf.Fc, lltype, dm.LpfList[s].Hlpf.Bypass);
@@ -1172,10 +1165,9 @@ namespace AppClient
 			// Rebuilds _filterList from the state of all boxes rather than just the sender, then
 			// redraws the overlays.
 			var chk = sender as MyCheckBox;
-			var name = chk.Name;
 			// Unticking the current channel's box is undone at once, because it is always drawn as
 			// the main curve.
-			if (name == _chn)
+			if (chk.Name == _chn)
 			{
 				chk.Checked = true;
 				return;
@@ -1184,21 +1176,21 @@ namespace AppClient
 			{
 				if (!(cl is MyCheckBox))
 					continue;
-				var tmp = cl as MyCheckBox;
-				var str = tmp.Name;
-				if (str == _chn)
+				var box = cl as MyCheckBox;
+				var boxChn = box.Name;
+				if (boxChn == _chn)
 					continue;
-				if (tmp.Checked)
+				if (box.Checked)
 				{
-					if (_filterList.Contains(str))
+					if (_filterList.Contains(boxChn))
 						continue;
-					_filterList.Add(str);
+					_filterList.Add(boxChn);
 				}
 				else
 				{
-					if (!_filterList.Contains(str))
+					if (!_filterList.Contains(boxChn))
 						continue;
-					_filterList.Remove(str);
+					_filterList.Remove(boxChn);
 				}
 			}
 			SetFilterList(_filterList);
