@@ -95,7 +95,7 @@ namespace AppClient
         private DataTable dt = null;
         /// <summary>
         /// Wires the master fader, the send timer and the acknowledgement event once the designer
-        /// has created the controls; the channel faders are created and wired later, in InilitGain.
+        /// has created the controls; the channel faders are created and wired later, in InitGain.
         /// </summary>
         public Frm001()
         {
@@ -142,7 +142,7 @@ namespace AppClient
         /// true, channel labels show the C0051 text instead of the stored speaker name, and the
         /// out-mode button stays disabled after a batch finishes.
         /// </summary>
-        private bool _test = false;
+        private bool _fullRange = false;
 
         /// <summary>
         /// Name of the selected channel. It is also a control name in pnl_G and a key in the
@@ -202,10 +202,8 @@ namespace AppClient
         public void RefreshForm()
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
-            string key;
-            foreach (string itemp in mess.GainList.Keys)
+            foreach (string key in mess.GainList.Keys)
             {
-                key = itemp;
                 MyNiceTextBar tb = pnl_G.Controls[key] as MyNiceTextBar;
                 tb.Value = mess.GainList[key].Gain.Value;
                 tb.MuteValue = mess.GainList[key].Gain.Mute;
@@ -216,9 +214,8 @@ namespace AppClient
                 tb.OutText = drs[0]["text"].ToString();
             }
 
-            foreach (string ikey in AppCommon.AmLink)
+            foreach (string key in AppCommon.AmLink)
             {
-                key = ikey;
                 // When AuxMode.Mode is 1, link entries are read as two names joined by '-', and
                 // both faders are marked if the entry contains the selected channel. Otherwise
                 // each entry is looked up as a single control name and marked when the selected
@@ -258,7 +255,7 @@ namespace AppClient
             AppCommon.AmLink.Clear();
             _chn = "Out0";
 
-            InilitGain();
+            InitGain();
         }
 
         /// <summary>
@@ -266,7 +263,7 @@ namespace AppClient
         /// pnl_G.Controls[key] find it. When the control count already equals the key count it
         /// returns early and keeps the existing faders and their handlers.
         /// </summary>
-        private void InilitGain()
+        private void InitGain()
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             if (pnl_G.Controls.Count == mess.GainList.Keys.Count) return;
@@ -364,12 +361,12 @@ namespace AppClient
             }
             tb.Activity = true;
             _chn = tb.Name;
-            Frm002 f = AppCommon.OpenForm["Frm002"] as Frm002;
-            f.Chn = _chn;
-            Frm003 f2 = AppCommon.OpenForm["Frm003"] as Frm003;
-            f2.Chn = _chn;
-            Frm005 f3 = AppCommon.OpenForm["Frm005"] as Frm005;
-            f3.Chn = _chn;
+            Frm002 frm002 = AppCommon.OpenForm["Frm002"] as Frm002;
+            frm002.Chn = _chn;
+            Frm003 frm003 = AppCommon.OpenForm["Frm003"] as Frm003;
+            frm003.Chn = _chn;
+            Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
+            frm005.Chn = _chn;
             foreach (string key in AppCommon.AmLink)
             {
                 if (!key.Contains(_chn))
@@ -525,7 +522,7 @@ namespace AppClient
                     // RefreshForm has just reset the labels from OutSetDt. After a full-range
                     // batch, the C0051 label and the disabled out-mode button are therefore
                     // applied again to every channel that has an OutSetDt row.
-                    if (_test)
+                    if (_fullRange)
                     {
                         #region 引导界面
                         DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
@@ -576,63 +573,63 @@ namespace AppClient
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             ToolStripMenuItem tsItem = sender as ToolStripMenuItem;
  
-            MyNiceTextBar tb2 = Menu_Fc.Tag as MyNiceTextBar;
+            MyNiceTextBar target = Menu_Fc.Tag as MyNiceTextBar;
             #region
             // The name parts give site, side and speaker, but the subwoofer group stores 8 in the
             // middle part. ts_0_1_4 yields Site 0, Side 1, Speaker 4, while ts_3_8_1 yields Site
             // 3, Side 1, Speaker 8; item_MouseEnter searches OutSetDt with the same swap.
-            string[] fnanmes = tsItem.Name.Split('_');
-            byte site = byte.Parse(fnanmes[1]);
-            byte v1 = byte.Parse(fnanmes[2]);
-            byte speaker = byte.Parse(fnanmes[3]);
+            string[] nameParts = tsItem.Name.Split('_');
+            byte site = byte.Parse(nameParts[1]);
+            byte side = byte.Parse(nameParts[2]);
+            byte speaker = byte.Parse(nameParts[3]);
 
-            mess.OutModeList[tb2.Name].OutMode.Side = v1 == 8 ? speaker : v1;
-            mess.OutModeList[tb2.Name].OutMode.Site = site;
-            mess.OutModeList[tb2.Name].OutMode.Speaker = v1 == 8 ? v1 : speaker;
+            mess.OutModeList[target.Name].OutMode.Side = side == 8 ? speaker : side;
+            mess.OutModeList[target.Name].OutMode.Site = site;
+            mess.OutModeList[target.Name].OutMode.Speaker = side == 8 ? side : speaker;
 
             // The channel must have an OutSetDt row. Its site, side, spk and display text are kept
             // in step with the model so that hover checks see the new assignment.
-            DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + tb2.Name + "'");
-            rows[0]["site"] = mess.OutModeList[tb2.Name].OutMode.Site;
-            rows[0]["side"] = mess.OutModeList[tb2.Name].OutMode.Side;
-            rows[0]["spk"] = mess.OutModeList[tb2.Name].OutMode.Speaker;
-            rows[0]["text"] = rows[0]["text"] = AppCommon.SetOutName(mess.OutModeList[tb2.Name].OutMode.Site,
-                mess.OutModeList[tb2.Name].OutMode.Side, mess.OutModeList[tb2.Name].OutMode.Speaker);
+            DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + target.Name + "'");
+            rows[0]["site"] = mess.OutModeList[target.Name].OutMode.Site;
+            rows[0]["side"] = mess.OutModeList[target.Name].OutMode.Side;
+            rows[0]["spk"] = mess.OutModeList[target.Name].OutMode.Speaker;
+            rows[0]["text"] = AppCommon.SetOutName(mess.OutModeList[target.Name].OutMode.Site,
+                mess.OutModeList[target.Name].OutMode.Side, mess.OutModeList[target.Name].OutMode.Speaker);
             // Crossover values come from the first speakset row whose spk equals the speaker code:
             // hbp, hp and hs fill the HPF bypass, Fc and type, and lbp, lp and ls fill the LPF. A
             // row must exist for every speaker code the menu can produce.
-            DataRow[] drTemps = dt.Select("spk=" + mess.OutModeList[tb2.Name].OutMode.Speaker);
-            mess.HpfList[tb2.Name].Hlpf.Bypass =Convert.ToByte( drTemps[0]["hbp"].ToString());
-            mess.HpfList[tb2.Name].Hlpf.Fc = Convert.ToUInt32(drTemps[0]["hp"].ToString());
-            mess.HpfList[tb2.Name].Hlpf.Type = Convert.ToByte(drTemps[0]["hs"].ToString());
+            DataRow[] drTemps = dt.Select("spk=" + mess.OutModeList[target.Name].OutMode.Speaker);
+            mess.HpfList[target.Name].Hlpf.Bypass =Convert.ToByte( drTemps[0]["hbp"].ToString());
+            mess.HpfList[target.Name].Hlpf.Fc = Convert.ToUInt32(drTemps[0]["hp"].ToString());
+            mess.HpfList[target.Name].Hlpf.Type = Convert.ToByte(drTemps[0]["hs"].ToString());
 
-            mess.LpfList[tb2.Name].Hlpf.Bypass = Convert.ToByte(drTemps[0]["lbp"].ToString());
-            mess.LpfList[tb2.Name].Hlpf.Fc = Convert.ToUInt32(drTemps[0]["lp"].ToString());
-            mess.LpfList[tb2.Name].Hlpf.Type = Convert.ToByte(drTemps[0]["ls"].ToString());
+            mess.LpfList[target.Name].Hlpf.Bypass = Convert.ToByte(drTemps[0]["lbp"].ToString());
+            mess.LpfList[target.Name].Hlpf.Fc = Convert.ToUInt32(drTemps[0]["lp"].ToString());
+            mess.LpfList[target.Name].Hlpf.Type = Convert.ToByte(drTemps[0]["ls"].ToString());
 
 
             // Each of the three items is sent immediately with code 19, the decimal form of 0x13.
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[tb2.Name], 19, false);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[tb2.Name], 19, false);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[tb2.Name], 19, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[target.Name], 19, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[target.Name], 19, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[target.Name], 19, false);
 
             #endregion
             // Ends full-range labelling. Frm003, Frm002 and Frm005 are pointed at this channel and
             // reloaded, and _chn follows; RefreshForm and Clear_Link then redraw the faders and
             // FrmMain.
-            _test = false;
-            Frm003 f = AppCommon.OpenForm["Frm003"] as Frm003;
-            f.Chn = tb2.Name;
-            f.RefreshForm();
+            _fullRange = false;
+            Frm003 frm003 = AppCommon.OpenForm["Frm003"] as Frm003;
+            frm003.Chn = target.Name;
+            frm003.RefreshForm();
 
-            Frm002 f2 = AppCommon.OpenForm["Frm002"] as Frm002;
-            f2.Chn = tb2.Name;
-            f2.RefreshForm();
+            Frm002 frm002 = AppCommon.OpenForm["Frm002"] as Frm002;
+            frm002.Chn = target.Name;
+            frm002.RefreshForm();
 
-            Frm005 f3 = AppCommon.OpenForm["Frm005"] as Frm005;
-            f3.Chn = tb2.Name;
-            f3.RefreshForm();
-            _chn = tb2.Name;
+            Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
+            frm005.Chn = target.Name;
+            frm005.RefreshForm();
+            _chn = target.Name;
             RefreshForm();
             Clear_Link();
 
@@ -657,47 +654,47 @@ namespace AppClient
             }
 
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
-            MyNiceTextBar tb2 = Menu_Fc.Tag as MyNiceTextBar;
+            MyNiceTextBar target = Menu_Fc.Tag as MyNiceTextBar;
             #region
-            DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + tb2.Name + "'");
+            DataRow[] rows = AppCommon.OutSetDt.Select("chn='" + target.Name + "'");
 
-            mess.OutModeList[tb2.Name].OutMode.Side = 0;
-            mess.OutModeList[tb2.Name].OutMode.Site = 0;
-            mess.OutModeList[tb2.Name].OutMode.Speaker = 0;
+            mess.OutModeList[target.Name].OutMode.Side = 0;
+            mess.OutModeList[target.Name].OutMode.Site = 0;
+            mess.OutModeList[target.Name].OutMode.Speaker = 0;
             // These column names are capitalised while fc_Click uses lower case; DataRow lookup by
             // name falls back to a case-insensitive match, so both reach the same columns.
-            rows[0]["Site"] = mess.OutModeList[tb2.Name].OutMode.Site;
-            rows[0]["Side"] = mess.OutModeList[tb2.Name].OutMode.Side;
-            rows[0]["Spk"] = mess.OutModeList[tb2.Name].OutMode.Speaker;
-            rows[0]["text"] = AppCommon.SetOutName(mess.OutModeList[tb2.Name].OutMode.Site,
-                mess.OutModeList[tb2.Name].OutMode.Side, mess.OutModeList[tb2.Name].OutMode.Speaker);
+            rows[0]["Site"] = mess.OutModeList[target.Name].OutMode.Site;
+            rows[0]["Side"] = mess.OutModeList[target.Name].OutMode.Side;
+            rows[0]["Spk"] = mess.OutModeList[target.Name].OutMode.Speaker;
+            rows[0]["text"] = AppCommon.SetOutName(mess.OutModeList[target.Name].OutMode.Site,
+                mess.OutModeList[target.Name].OutMode.Side, mess.OutModeList[target.Name].OutMode.Speaker);
 
-            mess.HpfList[tb2.Name].Hlpf.Bypass = 1;
-            mess.HpfList[tb2.Name].Hlpf.Fc = 20;
-            mess.HpfList[tb2.Name].Hlpf.Type = 1;
+            mess.HpfList[target.Name].Hlpf.Bypass = 1;
+            mess.HpfList[target.Name].Hlpf.Fc = 20;
+            mess.HpfList[target.Name].Hlpf.Type = 1;
 
-            mess.LpfList[tb2.Name].Hlpf.Bypass = 1;
-            mess.LpfList[tb2.Name].Hlpf.Fc = 20000;
-            mess.LpfList[tb2.Name].Hlpf.Type = 1;
+            mess.LpfList[target.Name].Hlpf.Bypass = 1;
+            mess.LpfList[target.Name].Hlpf.Fc = 20000;
+            mess.LpfList[target.Name].Hlpf.Type = 1;
 
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[tb2.Name], 19, false);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[tb2.Name], 19, false);
-            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[tb2.Name], 19, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[target.Name], 19, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[target.Name], 19, false);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[target.Name], 19, false);
 
             #endregion
-            _test = false;
-            Frm003 f = AppCommon.OpenForm["Frm003"] as Frm003;
-            f.Chn = tb2.Name;
-            f.RefreshForm();
+            _fullRange = false;
+            Frm003 frm003 = AppCommon.OpenForm["Frm003"] as Frm003;
+            frm003.Chn = target.Name;
+            frm003.RefreshForm();
 
-            Frm002 f2 = AppCommon.OpenForm["Frm002"] as Frm002;
-            f2.Chn = tb2.Name;
-            f2.RefreshForm();
+            Frm002 frm002 = AppCommon.OpenForm["Frm002"] as Frm002;
+            frm002.Chn = target.Name;
+            frm002.RefreshForm();
 
-            Frm005 f3 = AppCommon.OpenForm["Frm005"] as Frm005;
-            f3.Chn = tb2.Name;
-            f3.RefreshForm();
-            _chn = tb2.Name;
+            Frm005 frm005 = AppCommon.OpenForm["Frm005"] as Frm005;
+            frm005.Chn = target.Name;
+            frm005.RefreshForm();
+            _chn = target.Name;
             RefreshForm();
             Clear_Link();
         }
@@ -712,61 +709,60 @@ namespace AppClient
         {
             ToolStripMenuItem item = sender as ToolStripMenuItem;
             MyNiceTextBar tb = Menu_Fc.Tag as MyNiceTextBar;
-            string[] ss = item.Name.Split('_');
-            byte site = byte.Parse(ss[1]);
-            byte side = byte.Parse(ss[2]);
+            string[] groupParts = item.Name.Split('_');
+            byte site = byte.Parse(groupParts[1]);
+            byte side = byte.Parse(groupParts[2]);
 
-            DataTable dt2 = AppCommon.OutSetDt;
+            DataTable outSetDt = AppCommon.OutSetDt;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
-            foreach (ToolStripMenuItem item2 in item.DropDownItems)
+            foreach (ToolStripMenuItem child in item.DropDownItems)
             {
-                string[] ss2 = item2.Name.Split('_');
-                byte speaker = byte.Parse(ss2[3]);
+                string[] childParts = child.Name.Split('_');
+                byte speaker = byte.Parse(childParts[3]);
                 // Subwoofer items are stored with the side and speaker parts swapped, as in
                 // fc_Click, so this query swaps them back: ts_3_8_2 looks for site 3, side 2, spk
                 // 8.
                 if (site == 3 && side == 8)
                 {
-                    DataRow[] drs = dt2.Select("site=" + site + " and side=" + speaker + " and spk=" + side);
+                    DataRow[] drs = outSetDt.Select("site=" + site + " and side=" + speaker + " and spk=" + side);
                     if (drs.Length > 0)
                     {
                         string chn = drs[0]["chn"].ToString();
-                        item2.Enabled = chn == tb.Name ? true : false;
+                        child.Enabled = chn == tb.Name ? true : false;
                     }
                     else
                     {
-                        item2.Enabled = true;
+                        child.Enabled = true;
                     }
-                    item2.Checked = drs.Length > 0 ? true : false;
+                    child.Checked = drs.Length > 0 ? true : false;
                 }
                 else
                 {
-                    DataRow[] drs = dt2.Select("site=" + site + " and side=" + side + " and spk=" + speaker);
+                    DataRow[] drs = outSetDt.Select("site=" + site + " and side=" + side + " and spk=" + speaker);
                     if (drs.Length > 0)
                     {
                         string chn = drs[0]["chn"].ToString();
-                        item2.Enabled = chn == tb.Name ? true : false;
+                        child.Enabled = chn == tb.Name ? true : false;
                     }
                     else
                     {
-                        item2.Enabled = true;
+                        child.Enabled = true;
                     }
-                    item2.Checked = drs.Length > 0 ? true : false;
+                    child.Checked = drs.Length > 0 ? true : false;
                 }
             }
 
-            // v1 is the opposite side for the pairing check below: side 1 gives 2, and any other
+            // oppositeSide is the opposite side for the pairing check below: side 1 gives 2, and any other
             // side gives 1.
-            byte v1 = 1;
-            if (side == 1) v1 = 2;
+            byte oppositeSide = 1;
+            if (side == 1) oppositeSide = 2;
             // Site 2 is checked only against other channels on the same site and side, and each of
             // their speaker codes narrows this channel's choices.
             if (site == 2)
             {
-                DataView dv = new DataView(dt2);
+                DataView dv = new DataView(outSetDt);
                 dv.RowFilter = "site=" + site + " and side=" + side + " and chn<>'" + tb.Name + "'";
-                DataTable dtt2 = dv.ToTable();
-                foreach (DataRow dr in dtt2.Rows)
+                foreach (DataRow dr in dv.ToTable().Rows)
                 {
                     byte spk = Convert.ToByte(dr["spk"].ToString());
                     SetLimit(item, spk);
@@ -784,20 +780,20 @@ namespace AppClient
                     mess.OutModeList[tb.Name].OutMode.Speaker + "_" + mess.OutModeList[tb.Name].OutMode.Side;
                 if (mess.OutModeList[tb.Name].OutMode.Side != 3)
                 {
-                    DataRow[] drss2 = dt2.Select("site=3 and spk=8 and side=3");
-                    if (drss2.Length > 0)
+                    DataRow[] monoSubRows = outSetDt.Select("site=3 and spk=8 and side=3");
+                    if (monoSubRows.Length > 0)
                     {
                         ts_3_8_1.Enabled = false;
                         ts_3_8_2.Enabled = false;
                     }
-                    DataRow[] drss = dt2.Select("site=3 and spk=8 and side<>3");
-                    if (drss.Length > 1)
+                    DataRow[] sideSubRows = outSetDt.Select("site=3 and spk=8 and side<>3");
+                    if (sideSubRows.Length > 1)
                     {
                         ts_3_8_1.Enabled = ts_3_8_1.Name == fname ? true : false;
                         ts_3_8_2.Enabled = ts_3_8_2.Name == fname ? true : false;
                         ts_3_8_3.Enabled = false;
                     }
-                    else if (drss.Length > 0)
+                    else if (sideSubRows.Length > 0)
                     {
                         ts_3_8_3.Enabled = false;
                     }
@@ -808,19 +804,17 @@ namespace AppClient
             // For the other sites, every channel on the opposite side at the same site limits this
             // group by its speaker code. Every other channel on the same side with a nonzero
             // speaker code then does the same.
-            DataView dv1 = new DataView(dt2);
-            dv1.RowFilter = "site=" + site + " and side=" + v1;
-            DataTable dtt22 = dv1.ToTable();
-            foreach (DataRow dr in dtt22.Rows)
+            DataView oppositeSideView = new DataView(outSetDt);
+            oppositeSideView.RowFilter = "site=" + site + " and side=" + oppositeSide;
+            foreach (DataRow dr in oppositeSideView.ToTable().Rows)
             {
                 byte spk = Convert.ToByte(dr["spk"].ToString());
                 SetLimit(item, spk);
             }
 
-            DataView dv3 = new DataView(dt2);
-            dv3.RowFilter = "site=" + site + " and side=" + side + " and chn<>'" + tb.Name + "' and spk<>0";
-            DataTable dtt3 = dv3.ToTable();
-            foreach (DataRow dr in dtt3.Rows)
+            DataView sameSideView = new DataView(outSetDt);
+            sameSideView.RowFilter = "site=" + site + " and side=" + side + " and chn<>'" + tb.Name + "' and spk<>0";
+            foreach (DataRow dr in sameSideView.ToTable().Rows)
             {
                 byte spk = Convert.ToByte(dr["spk"].ToString());
                 SetLimit(item, spk);
@@ -828,23 +822,23 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Disables the items of pitem whose speaker code conflicts with Fc, another channel's
+        /// Disables the items of group whose speaker code conflicts with otherSpeaker, another channel's
         /// speaker code. It only ever disables, so it relies on item_MouseEnter having reset
-        /// Enabled first. Fc 7 blocks every item except speaker 7; 4 blocks 7 and 6; 6 blocks 7, 4,
+        /// Enabled first. otherSpeaker 7 blocks every item except speaker 7; 4 blocks 7 and 6; 6 blocks 7, 4,
         /// 2 and 3; 2 blocks 7, 6 and 3; 3 blocks 7, 6, 2 and 1; 1 blocks 3 and 7; other codes such
         /// as 0 block nothing.
         /// </summary>
-        private void SetLimit(ToolStripMenuItem pitem, byte Fc)
+        private void SetLimit(ToolStripMenuItem group, byte otherSpeaker)
         {
-            foreach (ToolStripMenuItem item in pitem.DropDownItems)
+            foreach (ToolStripMenuItem item in group.DropDownItems)
             {
-                string[] arry = item.Name.Split('_');
-                byte site = byte.Parse(arry[1]);
-                byte side = byte.Parse(arry[2]);
-                byte speaker = byte.Parse(arry[3]);
+                string[] parts = item.Name.Split('_');
+                byte site = byte.Parse(parts[1]);
+                byte side = byte.Parse(parts[2]);
+                byte speaker = byte.Parse(parts[3]);
                 string text = item.Text;
                 #region 标准环绕
-                switch (Fc)
+                switch (otherSpeaker)
                 {
                     case 4:
                         if (speaker == 7 || speaker == 6)
@@ -883,13 +877,11 @@ namespace AppClient
             DataTable defdt = CSysMess.CurDevRow["defdt"] as DataTable;
             string where = "module='HPF' and chntype='Out'";
             DataRow[] drs = defdt.Select(where + " and parmname='Type'");
-            string h_type = drs[0]["defvalue"].ToString();
-            string[] h_values = h_type.Split(',');
+            string[] h_types = drs[0]["defvalue"].ToString().Split(',');
             DataRow[] drs2 = defdt.Select(where + " and parmname='Fc'");
             DataRow[] drs3 = defdt.Select(where + " and parmname='Bypass'");
             string[] h_bys = drs3[0]["defvalue"].ToString().Split(',');
-            string h_fcs = drs2[0]["defvalue"].ToString();
-            string[] h_fc = h_fcs.Split(',');
+            string[] h_fc = drs2[0]["defvalue"].ToString().Split(',');
 
             string where2 = "module='LPF' and chntype='Out'";
             DataRow[] dr4s = defdt.Select(where2 + " and parmname='Type'");
@@ -906,39 +898,34 @@ namespace AppClient
             // entries as there are channels.
             foreach (string key in mess.HpfList.Keys)
             {
-                string s = key;
-                mess.HpfList[s].Hlpf.Type = Convert.ToByte(h_values[index]);
-                mess.HpfList[s].Hlpf.Bypass =Convert.ToByte( h_bys[index]);
-                mess.HpfList[s].Hlpf.Fc =Convert.ToUInt32( h_fc[index]);
+                mess.HpfList[key].Hlpf.Type = Convert.ToByte(h_types[index]);
+                mess.HpfList[key].Hlpf.Bypass =Convert.ToByte( h_bys[index]);
+                mess.HpfList[key].Hlpf.Fc =Convert.ToUInt32( h_fc[index]);
 
-                mess.LpfList[s].Hlpf.Type = Convert.ToByte(lp_type[index]);
-                mess.LpfList[s].Hlpf.Bypass = Convert.ToByte(lp_bys[index]);
-                mess.LpfList[s].Hlpf.Fc = Convert.ToUInt32(lp_fc[index]);
+                mess.LpfList[key].Hlpf.Type = Convert.ToByte(lp_type[index]);
+                mess.LpfList[key].Hlpf.Bypass = Convert.ToByte(lp_bys[index]);
+                mess.LpfList[key].Hlpf.Fc = Convert.ToUInt32(lp_fc[index]);
 
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[s], 19);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[key], 19);
                 _tempDic.Enqueue(frame);
 
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[s], 19);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[key], 19);
                 _tempDic.Enqueue(frame);
                 index++;
             }
 
             // Out-mode defaults are indexed the same way over OutModeList keys. With 8 keys in
             // each list, the batch holds 8 × 2 + 8 = 24 frames.
-            DataRow[] out6x8s1 = defdt.Select("module='OUTMODE' and parmname='Site'");
-            string[] v11 = out6x8s1[0]["defvalue"].ToString().Split(',');
-            DataRow[] out6x8s2 = defdt.Select("module='OUTMODE' and parmname='Side'");
-            string[] v22 = out6x8s2[0]["defvalue"].ToString().Split(',');
-            DataRow[] out6x8s3 = defdt.Select("module='OUTMODE' and parmname='Speaker'");
-            string[] v33 = out6x8s3[0]["defvalue"].ToString().Split(',');
+            string[] siteDefs = defdt.Select("module='OUTMODE' and parmname='Site'")[0]["defvalue"].ToString().Split(',');
+            string[] sideDefs = defdt.Select("module='OUTMODE' and parmname='Side'")[0]["defvalue"].ToString().Split(',');
+            string[] speakerDefs = defdt.Select("module='OUTMODE' and parmname='Speaker'")[0]["defvalue"].ToString().Split(',');
             index = 0;
             foreach (string key in mess.OutModeList.Keys)
             {
-                string s = key;
-                mess.OutModeList[s].OutMode.Side = byte.Parse(v22[index]);
-                mess.OutModeList[s].OutMode.Site = byte.Parse(v11[index]);
-                mess.OutModeList[s].OutMode.Speaker = byte.Parse(v33[index]);
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[s], 19);
+                mess.OutModeList[key].OutMode.Side = byte.Parse(sideDefs[index]);
+                mess.OutModeList[key].OutMode.Site = byte.Parse(siteDefs[index]);
+                mess.OutModeList[key].OutMode.Speaker = byte.Parse(speakerDefs[index]);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[key], 19);
                 _tempDic.Enqueue(frame);
                 index++;
             }
@@ -961,11 +948,10 @@ namespace AppClient
             }
             // Defaults end full-range labelling, so the out-mode button is enabled again on every
             // channel with an OutSetDt row.
-            _test = false;
+            _fullRange = false;
             foreach (string key in mess.GainList.Keys)
             {
-                string s = key;
-                MyNiceTextBar tb = pnl_G.Controls[s] as MyNiceTextBar;
+                MyNiceTextBar tb = pnl_G.Controls[key] as MyNiceTextBar;
                 DataRow[] drss = AppCommon.OutSetDt.Select("chn='" + tb.Name + "'");
                 if (drss.Length == 0) continue;
                 tb.OutEnable = true;
@@ -984,13 +970,11 @@ namespace AppClient
             DataTable defdt = CSysMess.CurDevRow["defdt"] as DataTable;
             string where = "module='HPF' and chntype='Out'";
             DataRow[] drs = defdt.Select(where + " and parmname='Type'");
-            string h_type = drs[0]["defvalue"].ToString();
-            string[] h_values = h_type.Split(',');
+            string[] h_types = drs[0]["defvalue"].ToString().Split(',');
             DataRow[] drs2 = defdt.Select(where + " and parmname='Fc'");
             DataRow[] drs3 = defdt.Select(where + " and parmname='Bypass'");
             string[] h_bys = drs3[0]["defvalue"].ToString().Split(',');
-            string h_fcs = drs2[0]["defvalue"].ToString();
-            string[] h_fc = h_fcs.Split(',');
+            string[] h_fc = drs2[0]["defvalue"].ToString().Split(',');
 
             string where2 = "module='LPF' and chntype='Out'";
             DataRow[] dr4s = defdt.Select(where2 + " and parmname='Type'");
@@ -1004,37 +988,32 @@ namespace AppClient
             DataFrame frame = null;
             foreach (string key in mess.HpfList.Keys)
             {
-                string s = key;
-                mess.HpfList[s].Hlpf.Type = Convert.ToByte(h_values[index]);
-                mess.HpfList[s].Hlpf.Bypass = 1;
-                mess.HpfList[s].Hlpf.Fc = 20;
+                mess.HpfList[key].Hlpf.Type = Convert.ToByte(h_types[index]);
+                mess.HpfList[key].Hlpf.Bypass = 1;
+                mess.HpfList[key].Hlpf.Fc = 20;
 
-                mess.LpfList[s].Hlpf.Type = Convert.ToByte(lp_type[index]);
-                mess.LpfList[s].Hlpf.Bypass = 1;
-                mess.LpfList[s].Hlpf.Fc = 20000;
+                mess.LpfList[key].Hlpf.Type = Convert.ToByte(lp_type[index]);
+                mess.LpfList[key].Hlpf.Bypass = 1;
+                mess.LpfList[key].Hlpf.Fc = 20000;
 
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[s], 19);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[key], 19);
                 _tempDic.Enqueue(frame);
 
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[s], 19);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[key], 19);
                 _tempDic.Enqueue(frame);
                 index++;
             }
 
-            DataRow[] out6x8s1 = defdt.Select("module='OUTMODE' and parmname='Site'");
-            string[] v11 = out6x8s1[0]["defvalue"].ToString().Split(',');
-            DataRow[] out6x8s2 = defdt.Select("module='OUTMODE' and parmname='Side'");
-            string[] v22 = out6x8s2[0]["defvalue"].ToString().Split(',');
-            DataRow[] out6x8s3 = defdt.Select("module='OUTMODE' and parmname='Speaker'");
-            string[] v33 = out6x8s3[0]["defvalue"].ToString().Split(',');
+            string[] siteDefs = defdt.Select("module='OUTMODE' and parmname='Site'")[0]["defvalue"].ToString().Split(',');
+            string[] sideDefs = defdt.Select("module='OUTMODE' and parmname='Side'")[0]["defvalue"].ToString().Split(',');
+            string[] speakerDefs = defdt.Select("module='OUTMODE' and parmname='Speaker'")[0]["defvalue"].ToString().Split(',');
             index = 0;
             foreach (string key in mess.OutModeList.Keys)
             {
-                string s = key;
-                mess.OutModeList[s].OutMode.Side = byte.Parse(v22[index]);
-                mess.OutModeList[s].OutMode.Site = byte.Parse(v11[index]);
-                mess.OutModeList[s].OutMode.Speaker = byte.Parse(v33[index]);
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[s], 19);
+                mess.OutModeList[key].OutMode.Side = byte.Parse(sideDefs[index]);
+                mess.OutModeList[key].OutMode.Site = byte.Parse(siteDefs[index]);
+                mess.OutModeList[key].OutMode.Speaker = byte.Parse(speakerDefs[index]);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[key], 19);
                 _tempDic.Enqueue(frame);
                 index++;
             }
@@ -1050,19 +1029,18 @@ namespace AppClient
                 fbar.Maximum = _tempDic.Count;
                 DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
             }
-            // Labels switch to the C0051 text and the out-mode buttons are disabled. _test keeps
+            // Labels switch to the C0051 text and the out-mode buttons are disabled. _fullRange keeps
             // this state through ReadForAck's refresh and through SetLanguage until defaults,
             // clear or a menu choice resets it.
             foreach (string key in mess.GainList.Keys)
             {
-                string s = key;
-                MyNiceTextBar tb = pnl_G.Controls[s] as MyNiceTextBar;
+                MyNiceTextBar tb = pnl_G.Controls[key] as MyNiceTextBar;
                 DataRow[] drss = AppCommon.OutSetDt.Select("chn='" + tb.Name + "'");
                 if (drss.Length == 0) continue;
                 tb.OutText = AppCommon.GetText("C0051");
                 tb.OutEnable = false;
             }
-            _test = true;
+            _fullRange = true;
         }
         private FrmMain GetFrmMain()
         {
@@ -1092,34 +1070,32 @@ namespace AppClient
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             foreach (string key in mess.HpfList.Keys)
             {
-                string s = key;
-                mess.HpfList[s].Hlpf.Bypass = 1;
-                mess.HpfList[s].Hlpf.Fc = 20;
-                mess.HpfList[s].Hlpf.Type = 1;
+                mess.HpfList[key].Hlpf.Bypass = 1;
+                mess.HpfList[key].Hlpf.Fc = 20;
+                mess.HpfList[key].Hlpf.Type = 1;
 
-                mess.LpfList[s].Hlpf.Bypass = 1;
-                mess.LpfList[s].Hlpf.Fc = 20000;
-                mess.LpfList[s].Hlpf.Type = 1;
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[s], 19);
+                mess.LpfList[key].Hlpf.Bypass = 1;
+                mess.LpfList[key].Hlpf.Fc = 20000;
+                mess.LpfList[key].Hlpf.Type = 1;
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[key], 19);
                 _tempDic.Enqueue(frame);
 
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[s], 19);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[key], 19);
                 _tempDic.Enqueue(frame);
             }
 
             foreach (string key in mess.OutModeList.Keys)
             {
-                string s = key;
-                DataRow[] drss = AppCommon.OutSetDt.Select("chn='" + s + "'");
+                DataRow[] drss = AppCommon.OutSetDt.Select("chn='" + key + "'");
                 drss[0]["Site"] = 0;
                 drss[0]["Side"] = 0;
                 drss[0]["Spk"] = 0;
                 drss[0]["text"] = AppCommon.SetOutName(0, 0, 0);
-                mess.OutModeList[s].OutMode.Side = 0;
-                mess.OutModeList[s].OutMode.Site = 0;
-                mess.OutModeList[s].OutMode.Speaker =0;
+                mess.OutModeList[key].OutMode.Side = 0;
+                mess.OutModeList[key].OutMode.Site = 0;
+                mess.OutModeList[key].OutMode.Speaker =0;
 
-                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[s], 19);
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[key], 19);
                 _tempDic.Enqueue(frame);
             }
             AppCommon.RefreshOutMode(CSysMess.CurDevRow);
@@ -1134,11 +1110,10 @@ namespace AppClient
                 fbar.Maximum = _tempDic.Count;
                 DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
             }
-            _test = false;
+            _fullRange = false;
             foreach (string key in mess.GainList.Keys)
             {
-                string s = key;
-                MyNiceTextBar tb = pnl_G.Controls[s] as MyNiceTextBar;
+                MyNiceTextBar tb = pnl_G.Controls[key] as MyNiceTextBar;
                 DataRow[] drss = AppCommon.OutSetDt.Select("chn='" + tb.Name + "'");
                 if (drss.Length == 0) continue;
                 tb.OutEnable = true;
@@ -1276,7 +1251,7 @@ namespace AppClient
         #endregion
         #region==========语言支持============
         /// <summary>
-        /// Reapplies language texts. Channel labels follow _test, so a full-range setup keeps its
+        /// Reapplies language texts. Channel labels follow _fullRange, so a full-range setup keeps its
         /// C0051 label after a language switch, and channels without an OutSetDt row keep their
         /// current label.
         /// </summary>
@@ -1286,11 +1261,10 @@ namespace AppClient
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             foreach (string key in mess.GainList.Keys)
             {
-                string s = key;
-                MyNiceTextBar tb = pnl_G.Controls[s] as MyNiceTextBar;
+                MyNiceTextBar tb = pnl_G.Controls[key] as MyNiceTextBar;
                 DataRow[] drss = AppCommon.OutSetDt.Select("chn='" + tb.Name + "'");
                 if (drss.Length == 0) continue;
-                tb.OutText = _test == true ? AppCommon.GetText("C0051") : drss[0]["text"].ToString();
+                tb.OutText = _fullRange == true ? AppCommon.GetText("C0051") : drss[0]["text"].ToString();
             }
             AppCommon.SetMenuText(Menu_Fc);
             btn_QuSet.Text = AppCommon.GetText("C0069");

@@ -44,39 +44,38 @@ namespace AppClient
             // Side 1 is read for left-to-right and side 2 for right-to-left; the selected rows are
             // the source channels.
             if (rd_Right.Checked) side = 2;
-            DataRow[] rys = AppCommon.OutSetDt.Select("side=" + side);
-            DevMess devmMHS = CSysMess.CurDevRow["mess"] as DevMess;
+            DataRow[] sourceRows = AppCommon.OutSetDt.Select("side=" + side);
+            DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             AppCommon.AmLink.Clear();
-            foreach (DataRow dr in rys)
+            foreach (DataRow dr in sourceRows)
             {
                 string chOne = dr["chn"].ToString();
                 string chOther = AppCommon.FindOtherChannel(chOne);
                 // Channels with no partner are skipped, so they add no pair and no frames.
                 if (chOther == "") continue;
                 //生成数据
-                string stemp = chOne + "," + chOther;
-                AppCommon.AmLink.Add(stemp);
+                AppCommon.AmLink.Add(chOne + "," + chOther);
                 //HPF
-                devmMHS.HpfList[chOther].Hlpf = (Hlpf)devmMHS.HpfList[chOne].Hlpf.Clone();
-                DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, devmMHS.HpfList[chOther], 0x13);
-                _tempDic.Enqueue(df);
+                mess.HpfList[chOther].Hlpf = (Hlpf)mess.HpfList[chOne].Hlpf.Clone();
+                DataFrame frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[chOther], 0x13);
+                _tempDic.Enqueue(frame);
                 //LPF
-                devmMHS.LpfList[chOther].Hlpf = (Hlpf)devmMHS.LpfList[chOne].Hlpf.Clone();
-                df = FrameBuild.BuildFrame(CSysMess.CurDevRow, devmMHS.LpfList[chOther], 0x13);
-                _tempDic.Enqueue(df);
+                mess.LpfList[chOther].Hlpf = (Hlpf)mess.LpfList[chOne].Hlpf.Clone();
+                frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[chOther], 0x13);
+                _tempDic.Enqueue(frame);
                 // Loops over the target's bands. A target band with no source counterpart keeps
                 // its value, e.g. bands 8 and 9 of a ten-band target when the source has eight.
-                for (int i = 0; i < devmMHS.PeqList[chOther].Length; i++)
+                for (int i = 0; i < mess.PeqList[chOther].Length; i++)
                 {
-                    if (devmMHS.PeqList[chOne].Length <= i) continue;
-                    devmMHS.PeqList[chOther][i].Peq = (Peq)devmMHS.PeqList[chOne][i].Peq.Clone();
-                    df = FrameBuild.BuildFrame(CSysMess.CurDevRow, devmMHS.PeqList[chOther][i], 0x06);
-                    _tempDic.Enqueue(df);
+                    if (mess.PeqList[chOne].Length <= i) continue;
+                    mess.PeqList[chOther][i].Peq = (Peq)mess.PeqList[chOne][i].Peq.Clone();
+                    frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.PeqList[chOther][i], 0x06);
+                    _tempDic.Enqueue(frame);
                 }
             }
-            if (!devmMHS.Online || _tempDic.Count == 0)
+            if (!mess.Online || _tempDic.Count == 0)
             {
-                InitiRefresh();
+                RefreshMainForm();
                 this.DialogResult = DialogResult.OK;
                 this.Close();
                 return;
@@ -111,7 +110,7 @@ namespace AppClient
                  // form is refreshed and the dialog closes with OK.
                  if (_tempDic.Count == 0)
                  {
-                     InitiRefresh();
+                     RefreshMainForm();
                      _isRead = false;
                      this.DialogResult = DialogResult.OK;
                      this.Close();
@@ -123,12 +122,12 @@ namespace AppClient
                  }
              });
         }
-        private static void InitiRefresh()
+        private static void RefreshMainForm()
         {
-            foreach (Form ff in Application.OpenForms)
+            foreach (Form form in Application.OpenForms)
             {
-                if (ff.Name != "FrmMain") continue;
-                FrmMain frm = ff as FrmMain;
+                if (form.Name != "FrmMain") continue;
+                FrmMain frm = form as FrmMain;
                 frm.RefreshForm();
             }
         }
