@@ -496,7 +496,7 @@ namespace AppClient
             this.upTxt_Bass.Unit = "dB";
             this.upTxt_Bass.UpDownKeyIncrement = 1F;
             this.upTxt_Bass.Value = 20F;
-            this.upTxt_Bass.ValueChanged += new System.EventHandler(this.bass_ValueChanged);
+            this.upTxt_Bass.ValueChanged += new System.EventHandler(this.booster_ValueChanged);
             // 
             // upTxt_Mid
             // 
@@ -526,7 +526,7 @@ namespace AppClient
             this.upTxt_Mid.Unit = "dB";
             this.upTxt_Mid.UpDownKeyIncrement = 1F;
             this.upTxt_Mid.Value = 20F;
-            this.upTxt_Mid.ValueChanged += new System.EventHandler(this.bass_ValueChanged);
+            this.upTxt_Mid.ValueChanged += new System.EventHandler(this.booster_ValueChanged);
             // 
             // upTxt_Treble
             // 
@@ -556,7 +556,7 @@ namespace AppClient
             this.upTxt_Treble.Unit = "dB";
             this.upTxt_Treble.UpDownKeyIncrement = 1F;
             this.upTxt_Treble.Value = 20F;
-            this.upTxt_Treble.ValueChanged += new System.EventHandler(this.bass_ValueChanged);
+            this.upTxt_Treble.ValueChanged += new System.EventHandler(this.booster_ValueChanged);
             // 
             // upTxt_Ng
             // 

@@ -154,26 +154,26 @@ namespace AppClient
             string typeList = rows[0]["fixedval"].ToString().Replace("\n", "");
 
             string[] valueList = typeList.Split('|');
-            string[] t1 = valueList[0].Split(',');
-            hltpList = t1.ToList();
+            string[] typeNames = valueList[0].Split(',');
+            hltpList = typeNames.ToList();
             EqhltpList = valueList[1].Split(',').ToList();
            
-            foreach (string str in t1)
+            foreach (string str in typeNames)
             {
                 // An entry whose family is not one of the three stays in hltpList only and never
                 // appears in a slope menu.
-                string[] t = str.Split('_');
-                if (t[0].Equals("ButterWorth"))
+                string[] nameParts = str.Split('_');
+                if (nameParts[0].Equals("ButterWorth"))
                 {
-                    bwList.Add(t[1]);
+                    bwList.Add(nameParts[1]);
                 }
-                else if (t[0].Equals("Bessel"))
+                else if (nameParts[0].Equals("Bessel"))
                 {
-                    bsList.Add(t[1]);
+                    bsList.Add(nameParts[1]);
                 }
-                else if (t[0].Equals("Linkwitz"))
+                else if (nameParts[0].Equals("Linkwitz"))
                 {
-                    lwList.Add(t[1]);
+                    lwList.Add(nameParts[1]);
                 }    
             }
             // Resets the channel without redrawing; RefreshForm or the Chn setter does the redraw.
@@ -358,14 +358,14 @@ namespace AppClient
             if (tmHlp.HlpfType == "H")
             {
                 // Every live parameter write in this panel uses the same 0x13 code and false flag.
-                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], (byte)0x13,false);
+                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], 0x13,false);
                 foreach (string str in AppCommon.AmLink)
                 {
                     if (!str.Contains(_chn)) continue;
                     string[] outs = str.Split(',');
                     foreach (string chn in outs)
                     {
-                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[chn], (byte)0x13, false);
+                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[chn], 0x13, false);
                     }
                     break;
 
@@ -373,14 +373,14 @@ namespace AppClient
             }
             else
             {
-                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], (byte)0x13, false);
+                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], 0x13, false);
                 foreach (string str in AppCommon.AmLink)
                 {
                     if (!str.Contains(_chn)) continue;
                     string[] outs = str.Split(',');
                     foreach (string chn in outs)
                     {
-                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[chn], (byte)0x13, false);
+                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[chn], 0x13, false);
                     }
                     break;
 
@@ -412,29 +412,28 @@ namespace AppClient
             MyBaseButton btnHL = pMenu_Type.SourceControl as MyBaseButton;
             btnHL.Text = btn.Name;
             DevMess devMess = CSysMess.CurDevRow["mess"] as DevMess;
-            List<string> list = new List<string>();
+            List<string> slopes = new List<string>();
             if (btn.Name == "ButterWorth")
             {
-                list = bwList;
+                slopes = bwList;
             }
             else if (btn.Name == "Bessel")
             {
-                list = bsList;
+                slopes = bsList;
             }
             else if (btn.Name == "Linkwitz")
             {
-                list = lwList;
+                slopes = lwList;
 
             }
 
             if (btnHL.Name.Contains("H"))
             {
-                // A bypassed filter shows "OFF", which is never in a slope list, so choosing a
+                // A bypassed filter shows "OFF", which is never in a slope slopes, so choosing a
                 // family also re-enables the filter at that family's first slope.
-                int idx = list.IndexOf(solpe_H.Text);
-                if (idx < 0)
+                if (slopes.IndexOf(solpe_H.Text) < 0)
                 {
-                    solpe_H.Text = list[0];
+                    solpe_H.Text = slopes[0];
                     devMess.HpfList[_chn].Hlpf.Bypass = 0;
                 }
                 string type = btn.Name + "_" + solpe_H.Text;
@@ -442,7 +441,7 @@ namespace AppClient
                 // "Bessel_12dB/Oct".
                 int index = hltpList.IndexOf(type);
                 devMess.HpfList[_chn].Hlpf.Type = (byte)index;
-                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], (byte)0x13,false);
+                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], 0x13,false);
                 foreach (string str in AppCommon.AmLink)
                 {
                     if (!str.Contains(_chn)) continue;
@@ -450,7 +449,7 @@ namespace AppClient
                     foreach (string chn in outs)
                     {
                         devMess.HpfList[chn].Hlpf = devMess.HpfList[_chn].Hlpf.Clone() as Hlpf;
-                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[chn], (byte)0x13, false);
+                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[chn], 0x13, false);
                     }
                     break;
 
@@ -458,16 +457,15 @@ namespace AppClient
             }
             else
             {
-                int idx = list.IndexOf(solpe_L.Text);
-                if (idx < 0)
+                if (slopes.IndexOf(solpe_L.Text) < 0)
                 {
-                    solpe_L.Text = list[0];
+                    solpe_L.Text = slopes[0];
                     devMess.LpfList[_chn].Hlpf.Bypass = 0;
                 }
                 string type = btn.Name + "_" + solpe_L.Text;
                 int index = hltpList.IndexOf(type);
                 devMess.LpfList[_chn].Hlpf.Type = (byte)index;
-                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], (byte)0x13, false);
+                DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], 0x13, false);
                 foreach (string str in AppCommon.AmLink)
                 {
                     if (!str.Contains(_chn)) continue;
@@ -475,14 +473,14 @@ namespace AppClient
                     foreach (string chn in outs)
                     {
                         devMess.LpfList[chn].Hlpf = devMess.LpfList[_chn].Hlpf.Clone() as Hlpf;
-                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[chn], (byte)0x13, false);
+                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[chn], 0x13, false);
                     }
                     break;
 
                 }
             }
-            Frm002 f1 = AppCommon.OpenForm["Frm002"] as Frm002;
-            f1.RefreshHlp();
+            Frm002 f2 = AppCommon.OpenForm["Frm002"] as Frm002;
+            f2.RefreshHlp();
         }
         /// <summary>
         /// Rebuilds the slope menu on every click: "OFF" comes first, then the slopes of the family
@@ -493,20 +491,20 @@ namespace AppClient
         {
             MyBaseButton btn = sender as MyBaseButton;
 
-            List<string> list = new List<string>();
+            List<string> slopes = new List<string>();
             if (btn.Name.Contains("H"))
             {
                 if (type_H.Text == "ButterWorth")
                 {
-                    list = bwList;
+                    slopes = bwList;
                 }
                 else if (type_H.Text == "Bessel")
                 {
-                    list = bsList;
+                    slopes = bsList;
                 }
                 else if (type_H.Text == "Linkwitz")
                 {
-                    list = lwList;
+                    slopes = lwList;
 
                 }
             }
@@ -514,15 +512,15 @@ namespace AppClient
             {
                 if (type_L.Text == "ButterWorth")
                 {
-                    list = bwList;
+                    slopes = bwList;
                 }
                 else if (type_L.Text == "Bessel")
                 {
-                    list = bsList;
+                    slopes = bsList;
                 }
                 else if (type_L.Text == "Linkwitz")
                 {
-                    list = lwList;
+                    slopes = lwList;
 
                 }
             }
@@ -541,18 +539,18 @@ namespace AppClient
             pMenu_Solpe.Height += off.Height;
             pMenu_Solpe.Items.Add(off);
 
-            foreach (string type in list)
+            foreach (string slope in slopes)
             {
                 // When proid is 0x0b, channels other than Out4 and Out5 hide every slope
                 // containing "36" for both filters.
-                if (Array.IndexOf(vChn, _chn) < 0 && proid == 0x0b && type.Contains("36")) continue;
+                if (Array.IndexOf(vChn, _chn) < 0 && proid == 0x0b && slope.Contains("36")) continue;
                 // When proid is 0x0b, Out4 and Out5 hide "36" slopes for the high-pass filter only
                 // and keep them for the low-pass.
-                if (Array.IndexOf(vChn, _chn) >=0 && proid == 0x0b && btn.Name.Contains("H") && type.Contains("36")) continue;
+                if (Array.IndexOf(vChn, _chn) >=0 && proid == 0x0b && btn.Name.Contains("H") && slope.Contains("36")) continue;
                 ToolStripMenuItem item = new ToolStripMenuItem();
                 item.AutoSize = false;
-                item.Name = type;
-                item.Text = type;
+                item.Name = slope;
+                item.Text = slope;
                 item.Size = new Size(101,22);
                 item.Click += new EventHandler(slope_Click);
                 pMenu_Solpe.Items.Add(item);
@@ -580,7 +578,7 @@ namespace AppClient
                 if (btn.Name == "OFF")
                 {
                     devMess.HpfList[_chn].Hlpf.Bypass = 1;
-                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], (byte)0x13, false);
+                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], 0x13, false);
                 }
                 else
                 {
@@ -588,7 +586,7 @@ namespace AppClient
                     int index = hltpList.IndexOf(type);
                     devMess.HpfList[_chn].Hlpf.Type = (byte)index;
                     devMess.HpfList[_chn].Hlpf.Bypass = 0;
-                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], (byte)0x13, false);
+                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[_chn], 0x13, false);
                 }
                 foreach (string str in AppCommon.AmLink)
                 {
@@ -597,7 +595,7 @@ namespace AppClient
                     foreach (string chn in outs)
                     {
                         devMess.HpfList[chn].Hlpf = devMess.HpfList[_chn].Hlpf.Clone() as Hlpf;
-                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[chn], (byte)0x13, false);
+                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.HpfList[chn], 0x13, false);
                     }
                     break;
 
@@ -608,7 +606,7 @@ namespace AppClient
                 if (btn.Name == "OFF")
                 {
                     devMess.LpfList[_chn].Hlpf.Bypass = 1;
-                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], (byte)0x13, false);
+                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], 0x13, false);
                 }
                 else
                 {
@@ -616,7 +614,7 @@ namespace AppClient
                     int index = hltpList.IndexOf(type);
                     devMess.LpfList[_chn].Hlpf.Type = (byte)index;
                     devMess.LpfList[_chn].Hlpf.Bypass = 0;
-                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], (byte)0x13, false);
+                    DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[_chn], 0x13, false);
                 }
                 foreach (string str in AppCommon.AmLink)
                 {
@@ -625,15 +623,15 @@ namespace AppClient
                     foreach (string chn in outs)
                     {
                         devMess.LpfList[chn].Hlpf = devMess.LpfList[_chn].Hlpf.Clone() as Hlpf;
-                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[chn], (byte)0x13, false);
+                        DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.LpfList[chn], 0x13, false);
                     }
                     break;
 
                 }
                 
             }
-            Frm002 f1 = AppCommon.OpenForm["Frm002"] as Frm002;
-            f1.RefreshHlp();
+            Frm002 f2 = AppCommon.OpenForm["Frm002"] as Frm002;
+            f2.RefreshHlp();
         }
 
         /// <summary>
@@ -774,7 +772,7 @@ namespace AppClient
             uint index = uint.Parse(button.Name.Replace("p_", ""));
             // Snapshot of the device's current parameters, stored in Aarhive only if the user
             // confirms.
-            DevArchive arct = AppCommon.BuildArchive(CSysMess.CurDevRow);
+            DevArchive archive = AppCommon.BuildArchive(CSysMess.CurDevRow);
             if (devMess.PresetFlag[index] == 1)
             {
                 if (AppCommon.ShowYesNoQuestion("M0010") != DialogResult.Yes) return;
@@ -785,7 +783,7 @@ namespace AppClient
             if (frmSave.DialogResult != DialogResult.OK) return;
 
             button.Text = frmSave.pName;
-            devMess.Aarhive[index] = arct;
+            devMess.Aarhive[index] = archive;
             devMess.ArchiveNames[index] = button.Text;
             devMess.PresetFlag[index] = 1;
 
@@ -902,7 +900,7 @@ namespace AppClient
         {
             DevMess devMess = CSysMess.CurDevRow["mess"] as DevMess;
             devMess.NoiseGateList["In"].RmsDrc.Thrd = upTxt_Ng.Value;
-            DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.NoiseGateList["In"], (byte)0x13,false);
+            DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.NoiseGateList["In"], 0x13,false);
         }
 
         /// <summary>
@@ -910,14 +908,13 @@ namespace AppClient
         /// is stored at once, but sending waits for tm_Booster, which remembers only the channel
         /// edited last before it fires.
         /// </summary>
-        private void bass_ValueChanged(object sender, EventArgs e)
+        private void booster_ValueChanged(object sender, EventArgs e)
         {
             UpDownText txt = sender as UpDownText;
             DevMess devMess = CSysMess.CurDevRow["mess"] as DevMess;
-            string[] nameSplit = txt.Name.Split('_');
-            string channel = nameSplit[1];
-            devMess.BoosterList[channel].Booster.Value = txt.Value;
-            tm_Booster.Channel = channel;
+            string boosterKey = txt.Name.Split('_')[1];
+            devMess.BoosterList[boosterKey].Booster.Value = txt.Value;
+            tm_Booster.Channel = boosterKey;
             tm_Booster.Enabled = true;
         }
 
@@ -927,7 +924,7 @@ namespace AppClient
             tm_Booster.Enabled = false;
             DevMess devMess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.BoosterList[tm_Booster.Channel], (byte)0x13, false);
+            DevOpt.FrameBuild.BuildFrame(CSysMess.CurDevRow, devMess.BoosterList[tm_Booster.Channel], 0x13, false);
             
             
 
@@ -944,8 +941,7 @@ namespace AppClient
         private void btn_LR_Link_Click(object sender, EventArgs e)
         {
             Frm001 f1 = AppCommon.OpenForm["Frm001"] as Frm001;
-            bool state = f1.Lr_Link();
-            if (state)
+            if (f1.Lr_Link())
             {
                 _linkType = 1;
                 btn_Link.Text = btn_LR_Link.Text;
@@ -955,8 +951,7 @@ namespace AppClient
         private void btn_All_Link_Click(object sender, EventArgs e)
         {
             Frm001 f1 = AppCommon.OpenForm["Frm001"] as Frm001;
-            bool state = f1.All_Link();
-            if (state)
+            if (f1.All_Link())
             {
                 _linkType = 2;
                 btn_Link.Text = btn_All_Link.Text;

@@ -35,7 +35,7 @@ namespace AppClient
                 return;
             }
             // Length counts UTF-16 characters, so each Chinese character counts as one.
-            if (txt_Name.Text.ToArray().Length > 20)
+            if (txt_Name.Text.Length > 20)
             {
                 lbl_Mess.Text = AppCommon.GetText("C0055");
                 return;
