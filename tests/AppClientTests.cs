@@ -263,7 +263,7 @@ namespace Tests
             Form dialog = null;
             _dialog = f =>
             {
-                Queue<DataFrame> frames = Field<Queue<DataFrame>>(f, "_tempDic");
+                Queue<DataFrame> frames = Field<Queue<DataFrame>>(f, "_frameQueue");
                 if (dialog == null)
                 {
                     dialog = f;

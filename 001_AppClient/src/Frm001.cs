@@ -4,7 +4,7 @@
  * and turns changes into frames through FrameBuild. Fader drags only update the model and arm
  * tm_Send, while mouse-up, mute and phase send at once. Choosing a speaker position from the
  * channel menu writes the out mode, loads crossover values from the speakset rows that InitilFrom
- * reads, and sends filter and mode frames. Bulk actions fill the _tempDic queue and, for an online
+ * reads, and sends filter and mode frames. Bulk actions fill the _frameQueue queue and, for an online
  * device, send one frame; ReadForAck then releases the next frame on each acknowledgement while
  * advancing the FrmBar progress bar. The selected channel in _chn and the link groups in
  * AppCommon.AmLink are shared with Frm002, Frm003, Frm005 and FrmMain, which are pointed at the
@@ -136,7 +136,7 @@ namespace AppClient
         /// btn_SetFull_Click, ts_Clear_Click and All_Link share it, and each clears it before
         /// filling it.
         /// </summary>
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         /// <summary>
         /// Set by btn_SetFull_Click and cleared by defaults, clear and any menu choice. While it is
         /// true, channel labels show the C0051 text instead of the stored speaker name, and the
@@ -498,7 +498,7 @@ namespace AppClient
         /// <summary>
         /// Pumps a bulk batch one frame per acknowledgement. It does nothing before the window
         /// handle exists, because Invoke needs one, or when no batch is running. Each ack either
-        /// hands the next frame from _tempDic to the device queue named by key and advances the
+        /// hands the next frame from _frameQueue to the device queue named by key and advances the
         /// bar, or, when the queue is empty, fills the bar, ends the batch, reloads the faders and
         /// closes the bar. The err value is not used.
         /// </summary>
@@ -514,7 +514,7 @@ namespace AppClient
                 FrmBar fbar = (frm).Controls["FrmBar"] as FrmBar;
                 // If the progress bar is not found, the ack is ignored and _isRead stays true.
                 if (fbar == null) return;
-                if (_tempDic.Count == 0)
+                if (_frameQueue.Count == 0)
                 {
                     fbar.BarValue = fbar.Maximum;
                     _isRead = false;
@@ -543,8 +543,8 @@ namespace AppClient
                     // Progress counts frames already handed over. With 24 frames the starter sends
                     // the first and leaves 23; the first ack shows 24 - 23 = 1 and releases the
                     // next, and the ack that finds the queue empty shows 24 and finishes.
-                    fbar.BarValue = fbar.Maximum - _tempDic.Count;
-                    DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                    fbar.BarValue = fbar.Maximum - _frameQueue.Count;
+                    DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                 }
             }));
         }
@@ -891,7 +891,7 @@ namespace AppClient
             string[] lp_bys = drs6[0]["defvalue"].ToString().Split(',');
             string[] lp_fc = drs5[0]["defvalue"].ToString().Split(',');
             int index = 0;
-            _tempDic.Clear();
+            _frameQueue.Clear();
             DataFrame frame = null;
             // HpfList and LpfList are walked by HpfList keys with one shared index. LpfList must
             // therefore hold the same keys, and each defvalue list must have at least as many
@@ -907,10 +907,10 @@ namespace AppClient
                 mess.LpfList[key].Hlpf.Fc = Convert.ToUInt32(lp_fc[index]);
 
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
 
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 index++;
             }
 
@@ -926,7 +926,7 @@ namespace AppClient
                 mess.OutModeList[key].OutMode.Site = byte.Parse(siteDefs[index]);
                 mess.OutModeList[key].OutMode.Speaker = byte.Parse(speakerDefs[index]);
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 index++;
             }
             // The model and FrmMain are updated whether or not the device is online.
@@ -943,8 +943,8 @@ namespace AppClient
                 AppCommon.SetBar(frm);
                 FrmBar fbar = (frm).Controls["FrmBar"] as FrmBar;
                 fbar.BarValue = 0;
-                fbar.Maximum = _tempDic.Count;
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                fbar.Maximum = _frameQueue.Count;
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             // Defaults end full-range labelling, so the out-mode button is enabled again on every
             // channel with an OutSetDt row.
@@ -984,7 +984,7 @@ namespace AppClient
             string[] lp_bys = drs6[0]["defvalue"].ToString().Split(',');
             string[] lp_fc = drs5[0]["defvalue"].ToString().Split(',');
             int index = 0;
-            _tempDic.Clear();
+            _frameQueue.Clear();
             DataFrame frame = null;
             foreach (string key in mess.HpfList.Keys)
             {
@@ -997,10 +997,10 @@ namespace AppClient
                 mess.LpfList[key].Hlpf.Fc = 20000;
 
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
 
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 index++;
             }
 
@@ -1014,7 +1014,7 @@ namespace AppClient
                 mess.OutModeList[key].OutMode.Site = byte.Parse(siteDefs[index]);
                 mess.OutModeList[key].OutMode.Speaker = byte.Parse(speakerDefs[index]);
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 index++;
             }
             AppCommon.RefreshOutMode(CSysMess.CurDevRow);
@@ -1026,8 +1026,8 @@ namespace AppClient
                 AppCommon.SetBar(frm);
                 FrmBar fbar = (frm).Controls["FrmBar"] as FrmBar;
                 fbar.BarValue = 0;
-                fbar.Maximum = _tempDic.Count;
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                fbar.Maximum = _frameQueue.Count;
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             // Labels switch to the C0051 text and the out-mode buttons are disabled. _fullRange keeps
             // this state through ReadForAck's refresh and through SetLanguage until defaults,
@@ -1065,7 +1065,7 @@ namespace AppClient
         /// </summary>
         private void ts_Clear_Click(object sender, EventArgs e)
         {
-            _tempDic.Clear();
+            _frameQueue.Clear();
             DataFrame frame = null;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             foreach (string key in mess.HpfList.Keys)
@@ -1078,10 +1078,10 @@ namespace AppClient
                 mess.LpfList[key].Hlpf.Fc = 20000;
                 mess.LpfList[key].Hlpf.Type = 1;
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
 
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
             }
 
             foreach (string key in mess.OutModeList.Keys)
@@ -1096,7 +1096,7 @@ namespace AppClient
                 mess.OutModeList[key].OutMode.Speaker =0;
 
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.OutModeList[key], 19);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
             }
             AppCommon.RefreshOutMode(CSysMess.CurDevRow);
             FrmMain frm = GetFrmMain();
@@ -1107,8 +1107,8 @@ namespace AppClient
                 AppCommon.SetBar(frm);
                 FrmBar fbar = (frm).Controls["FrmBar"] as FrmBar;
                 fbar.BarValue = 0;
-                fbar.Maximum = _tempDic.Count;
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                fbar.Maximum = _frameQueue.Count;
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             _fullRange = false;
             foreach (string key in mess.GainList.Keys)
@@ -1174,7 +1174,7 @@ namespace AppClient
             AppCommon.AmLink.Clear();
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             string lstr = "";
-            _tempDic.Clear();
+            _frameQueue.Clear();
             foreach (DataRow row in AppCommon.OutSetDt.Rows)
             {
                 string key = row["chn"].ToString();
@@ -1193,10 +1193,10 @@ namespace AppClient
                 // code 0x13.
                 mess.HpfList[key].Hlpf = (Hlpf)mess.HpfList[_chn].Hlpf.Clone();
                 DataFrame frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[key], 0x13);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 mess.LpfList[key].Hlpf = (Hlpf)mess.LpfList[_chn].Hlpf.Clone();
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[key], 0x13);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 #endregion
                 #region 复制PEQ参数
                 // Bands are copied by index up to the target's length, skipping indices the source
@@ -1208,22 +1208,22 @@ namespace AppClient
                         continue;
                     mess.PeqList[key][i].Peq = (Peq)mess.PeqList[_chn][i].Peq.Clone();
                     frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.PeqList[key][i], 0x06);
-                    _tempDic.Enqueue(frame);
+                    _frameQueue.Enqueue(frame);
                 }
                 #endregion
                 #endregion
             }
             FrmMain frm = GetFrmMain();
             if (!mess.Online)
-                _tempDic.Clear();
+                _frameQueue.Clear();
             else
             {
                 AppCommon.SetBar(frm);
                 FrmBar fbar = (frm).Controls["FrmBar"] as FrmBar;
                 fbar.BarValue = 0;
-                fbar.Maximum = _tempDic.Count;
+                fbar.Maximum = _frameQueue.Count;
                 _isRead = true;
-                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+                DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
             }
             AppCommon.AmLink.Add(lstr.TrimEnd(','));
             frm.RefreshForm();

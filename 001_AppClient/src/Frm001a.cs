@@ -23,7 +23,7 @@ namespace AppClient
         /// </summary>
         private bool _isRead = false;
 
-        private Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        private Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
 
         public Frm001a()
         {
@@ -39,7 +39,7 @@ namespace AppClient
         private void btn_OK_Click(object sender, EventArgs e)
         {
             if (_isRead) return;
-            _tempDic.Clear();
+            _frameQueue.Clear();
             int side = 1;
             // Side 1 is read for left-to-right and side 2 for right-to-left; the selected rows are
             // the source channels.
@@ -58,11 +58,11 @@ namespace AppClient
                 //HPF
                 mess.HpfList[chOther].Hlpf = (Hlpf)mess.HpfList[chOne].Hlpf.Clone();
                 DataFrame frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.HpfList[chOther], 0x13);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 //LPF
                 mess.LpfList[chOther].Hlpf = (Hlpf)mess.LpfList[chOne].Hlpf.Clone();
                 frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[chOther], 0x13);
-                _tempDic.Enqueue(frame);
+                _frameQueue.Enqueue(frame);
                 // Loops over the target's bands. A target band with no source counterpart keeps
                 // its value, e.g. bands 8 and 9 of a ten-band target when the source has eight.
                 for (int i = 0; i < mess.PeqList[chOther].Length; i++)
@@ -70,23 +70,23 @@ namespace AppClient
                     if (mess.PeqList[chOne].Length <= i) continue;
                     mess.PeqList[chOther][i].Peq = (Peq)mess.PeqList[chOne][i].Peq.Clone();
                     frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.PeqList[chOther][i], 0x06);
-                    _tempDic.Enqueue(frame);
+                    _frameQueue.Enqueue(frame);
                 }
             }
-            if (!mess.Online || _tempDic.Count == 0)
+            if (!mess.Online || _frameQueue.Count == 0)
             {
                 RefreshMainForm();
                 this.DialogResult = DialogResult.OK;
                 this.Close();
                 return;
             }
-            pBar.Maximum = _tempDic.Count;
+            pBar.Maximum = _frameQueue.Count;
             pBar.Value = 0;
             pBar.Visible = true;
             _isRead = true;
             // Only the first frame is sent here; each remaining frame goes out when the previous
             // one is acknowledged.
-            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
         }
 
         private void btn_Close_Click(object sender, EventArgs e)
@@ -108,7 +108,7 @@ namespace AppClient
                  if (!_isRead) return;
                  // An empty queue means this acknowledgement was for the last frame, so the main
                  // form is refreshed and the dialog closes with OK.
-                 if (_tempDic.Count == 0)
+                 if (_frameQueue.Count == 0)
                  {
                      RefreshMainForm();
                      _isRead = false;
@@ -118,7 +118,7 @@ namespace AppClient
                  else
                  {
                      pBar.Value += 1;
-                     DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                     DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                  }
              });
         }

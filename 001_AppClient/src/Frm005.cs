@@ -5,7 +5,7 @@
  * receive clones of the edited filter. Cutoff edits are sent when tmHlp fires and booster edits
  * when tm_Booster fires; type and slope changes go out at once. InitilFrom must run before
  * RefreshForm, because the lists it fills turn stored type indexes into button text. Loading a
- * preset queues frames in _tempDic and sends one per acknowledgement through ReadForAck until the
+ * preset queues frames in _frameQueue and sends one per acknowledgement through ReadForAck until the
  * queue empties and every open panel is redrawn.
  */
 using System;
@@ -26,7 +26,7 @@ namespace AppClient
         /// Frames still waiting to be sent during a preset load; CallPreset fills it and ReadForAck
         /// takes one frame per acknowledgement.
         /// </summary>
-        Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        Queue<DataFrame> _frameQueue = new Queue<DataFrame>();
         /// <summary>
         /// True only while a preset load is running; ReadForAck ignores every acknowledgement while
         /// it is false.
@@ -743,19 +743,19 @@ namespace AppClient
             // PresetIndex holds the slot only while GetDevParam builds the frames, and it is reset
             // to 0x00 right after.
             devMess.PresetIndex = (byte)id;
-            _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, devMess.PresetIndex, false);
+            _frameQueue = AppCommon.GetDevParam(CSysMess.CurDevRow, 0x05, devMess.PresetIndex, false);
             ProPresetLoad proLoad = new ProPresetLoad();
             proLoad.LoadNo = id;
             DataFrame frame = FrameBuild.BuildFrame(CSysMess.CurDevRow, proLoad, 0x0b);
             // The load command is enqueued last, so it is sent after all parameter frames.
-            _tempDic.Enqueue(frame);
+            _frameQueue.Enqueue(frame);
             // Maximum is taken before the first dequeue, so it counts every frame including the
             // first.
-            barFrm.Maximum = _tempDic.Count;
+            barFrm.Maximum = _frameQueue.Count;
             devMess.PresetIndex = 0x00;
             // Set before the first frame goes out so that its acknowledgement is not ignored.
             _isRead = true;
-            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_tempDic.Dequeue());
+            DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Enqueue(_frameQueue.Dequeue());
 
         }
         
@@ -817,7 +817,7 @@ namespace AppClient
                 {
                     case 0x01:
                         
-                        if (_tempDic.Count == 0)
+                        if (_frameQueue.Count == 0)
                         {
                             barFrm.BarValue = barFrm.Maximum;
                             _isRead = false;
@@ -834,12 +834,12 @@ namespace AppClient
                         }
                         else
                         {
-                            barFrm.BarValue = barFrm.Maximum- _tempDic.Count;
-                            DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                            barFrm.BarValue = barFrm.Maximum- _frameQueue.Count;
+                            DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                         }
                         break;
                     case 0x02:
-                        if (_tempDic.Count == 0)
+                        if (_frameQueue.Count == 0)
                         {
                             barFrm.BarValue = barFrm.Maximum;
                             _isRead = false;
@@ -856,8 +856,8 @@ namespace AppClient
                         }
                         else
                         {
-                            barFrm.BarValue = barFrm.Maximum - _tempDic.Count;
-                            DataSend.DevFrameList[key].Enqueue(_tempDic.Dequeue());
+                            barFrm.BarValue = barFrm.Maximum - _frameQueue.Count;
+                            DataSend.DevFrameList[key].Enqueue(_frameQueue.Dequeue());
                         }
                         break;
                 }
