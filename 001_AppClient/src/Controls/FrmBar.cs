@@ -35,12 +35,12 @@ namespace AppClient
 
         public Style ProStyle { get { return _style; } set { _style = value; _bar.Visible = value == Style.ProcessBar; Invalidate(); } }
 
-        public int Maximum { get { return _max; } set { _max = Math.Max(1, value); Show(_value); } }
+        public int Maximum { get { return _max; } set { _max = Math.Max(1, value); ShowValue(_value); } }
 
         /// <summary>Frames done so far; values past Maximum show a full bar.</summary>
-        public int BarValue { get { return _value; } set { Show(value); } }
+        public int BarValue { get { return _value; } set { ShowValue(value); } }
 
-        private void Show(int v)
+        private void ShowValue(int v)
         {
             _value = Math.Max(0, Math.Min(_max, v));
             _bar.Maximum = _max;
@@ -55,7 +55,7 @@ namespace AppClient
             e.Graphics.DrawRectangle(Pens.DarkGray, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             if (_style == Style.ProcessBar) return;
             e.Graphics.FillRectangle(Brushes.Gainsboro, r);
-            using (Brush b = new SolidBrush(Color.FromArgb(9, 175, 239)))
+            using (Brush b = new SolidBrush(_bar.ProgressBarFillColor))
                 e.Graphics.FillRectangle(b, r.X, r.Y, r.Width * _value / _max, r.Height);
             TextRenderer.DrawText(e.Graphics, _value + " / " + _max, Font, r, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
