@@ -4,7 +4,7 @@
  * and turns changes into frames through FrameBuild. Fader drags only update the model and arm
  * tm_Send, while mouse-up, mute and phase send at once. Choosing a speaker position from the
  * channel menu writes the out mode, loads crossover values from the speakset rows that InitilFrom
- * reads, and sends filter and mode frames. Bulk actions fill the _frameQueue queue and, for an online
+ * reads, and sends filter and mode frames. Bulk actions fill _frameQueue and, for an online
  * device, send one frame; ReadForAck then releases the next frame on each acknowledgement while
  * advancing the FrmBar progress bar. The selected channel in _chn and the link groups in
  * AppCommon.AmLink are shared with Frm002, Frm003, Frm005 and FrmMain, which are pointed at the

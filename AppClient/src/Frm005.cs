@@ -429,7 +429,7 @@ namespace AppClient
 
             if (btnHL.Name.Contains("H"))
             {
-                // A bypassed filter shows "OFF", which is never in a slope slopes, so choosing a
+                // A bypassed filter shows "OFF", which is never in a slope list, so choosing a
                 // family also re-enables the filter at that family's first slope.
                 if (slopes.IndexOf(solpe_H.Text) < 0)
                 {
